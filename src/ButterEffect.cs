@@ -1,0 +1,23 @@
+using UnityEngine;
+
+/// <summary>
+/// Effect shown when the butter power-up triggers, while following a transform.
+/// </summary>
+public class ButterEffect : MonoBehaviour
+{
+	private bool _hide = false;
+
+	private void Awake()
+	{
+	}
+
+	public void Show(Transform follow)
+	{
+		gameObject.SetActive(true);
+	}
+
+	public void Hide()
+	{
+		_hide = true;
+	}
+}

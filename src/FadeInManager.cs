@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class FadeInManager : Singleton<FadeInManager>
+{
+  private bool _broken = false;
+
+  protected override void Init()
+  {
+    base.Init();
+  }
+
+  public void FadeIn(float duration)
+  {
+    _broken = false;
+    // Child 0 is the fader used here; child 1 is hidden during the fade.
+    transform.GetChild(0).gameObject.SetActive(true);
+    transform.GetChild(1).gameObject.SetActive(false);
+    transform.GetChild(0).GetComponent<FadeIn>().Fade(duration);
+  }
+
+  public void FadeOut(float duration)
+  {
+    _broken = true;
+    transform.GetChild(1).gameObject.SetActive(false);
+    transform.GetChild(0).gameObject.SetActive(true);
+    // Child 0 also needs a FadeOut component for this call.
+    transform.GetChild(0).GetComponent<FadeOut>().Fade(duration);
+  }
+}

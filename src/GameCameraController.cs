@@ -1,0 +1,77 @@
+using UnityEngine;
+
+public class GameCameraController : MonoBehaviour
+{
+	// Control vertical limits of camera
+	float _cameraTopBuffer;
+	float _cameraBottomOffset;
+	
+	float _referenceOrthographicSize;
+	/// <summary>
+	/// Keeps 1 divided by the reference size so scaling can multiply; for a size of 16 it holds
+	/// 0.0625.
+	/// </summary>
+	float _inverseReferenceOrthographicSize;
+	float _leftLimit;
+	
+	float _orthographicSize;
+
+	float _screenRatio;
+
+	Transform _transform;
+	Transform _target;
+
+	CreatureController _targettedCreature;
+	float _timeSwitchTarget;
+
+	float _smoothTime;
+
+	Camera _camera;
+
+	/// <summary>
+	/// Starts at 0.001, not 0.
+	/// </summary>
+	float _shake = 0.001f;
+	float _timeStartShake;
+	bool _shakeVertical;
+
+	float _offsetX;
+
+
+
+	#region Unity Methods
+	void Awake()
+	{
+	}
+
+	void LateUpdate() 
+	{
+	}
+
+	#endregion
+
+	#region Properties
+	public float ZoomFactor
+	{
+		// Write-only property; nothing can read the zoom factor back.
+		set
+		{
+		}
+	}
+	#endregion
+
+	#region Public Methods
+	public void SetTarget(Transform target, float smoothTime)
+	{
+	}
+
+	public void Shake( float intensity )
+	{
+	}
+	
+	public void ShakeHorizontal( float intensity )
+	{
+
+	}
+	#endregion
+}

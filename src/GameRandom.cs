@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class GameRandom
+{
+  /// <summary>
+  /// An empty holder.
+  /// </summary>
+  public GameRandom()
+  {
+  }
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// Mushroom power-up effect that follows a transform.
+/// </summary>
+public class MushroomEffect : MonoBehaviour
+{
+	private bool _hide = false;
+	private Renderer _renderer;
+
+	private void Awake()
+	{
+		_renderer = GetComponent<Renderer>();
+	}
+
+	public void Show(Transform follow)
+	{
+		gameObject.SetActive(true);
+	}
+
+	public void Hide()
+	{
+		_hide = true;
+	}
+}

@@ -1,0 +1,9 @@
+public enum NotificationLanguage
+{
+	english,
+	french,
+	/// <summary>
+	/// Count is not a language; it equals the number of members before it.
+	/// </summary>
+	count,
+}

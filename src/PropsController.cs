@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class PropsController : RecyclableObjectController
+{
+  private void FixedUpdate()
+  {
+    // Same 20-unit cull distance as the ground pieces.
+    if (transform.IsBehind(GameCameraManager.GetInstance().Get().transform, 20.0f))
+    {
+      Freeze();
+    }
+  }
+}

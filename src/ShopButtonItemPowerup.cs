@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class ShopButtonItemPowerup : ShopButtonItem
+{
+  public ShopItemPowerup _powerup;
+  public SpriteText _level;
+
+  public override void SyncState()
+  {
+    // A powerup shows its level number instead of a check or cross mark.
+    _level.Text = ((ShopItemPowerupSetting)_powerup._setting).GetLevel();
+  }
+
+  public override void OnClick()
+  {
+    // An unlocked powerup levels up straight from the button; a locked one opens the purchase
+    // panel instead.
+    if (_powerup.IsUnlocked())
+    {
+      _powerup.LevelUp();
+      SyncState();
+    }
+    else
+    {
+      ShopManager.GetInstance().SetCurrent(this, _powerup._setting);
+      ShopItemPanel.GetInstance().SetItem(_powerup._setting, transform.Find("MarkContainer/Mark"));
+    }
+  }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Start is empty, so this component does nothing at runtime.
+/// </summary>
+public class TestWeightedRandom : MonoBehaviour {
+	void Start () {
+	}
+}

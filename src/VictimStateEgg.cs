@@ -1,0 +1,27 @@
+using UnityEngine;
+
+[AddComponentMenu("Scripts/StateMachine/VictimStateEgg")]
+public class VictimStateEgg : VictimState
+{
+		/// <summary>
+		/// Starts at zero and is not updated by any shown method.
+		/// </summary>
+		private float _eggTime = 0;
+	
+	
+		public override void OnEnter ()
+		{
+		}
+	
+		public override void OnExecute ()
+		{
+		}
+
+		public override void OnExit ()
+		{
+		}
+	
+		public override void Maybe()
+		{
+		}
+}
