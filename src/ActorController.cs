@@ -28,11 +28,23 @@ public struct ActorSetting
 }
 
 /// <summary>
+/// A range of values, from _min to _max.
+/// </summary>
+public struct MinMax<T>
+{
+	public T _min;
+	public T _max;
+}
+
+/// <summary>
 /// Recyclable actor configured from its manager's settings for _actorType.
 /// </summary>
 public class ActorController : RecyclableObjectController
 {
 	public ActorType _actorType;
+	private MinMax<float> _distance;
+	private MinMax<float> _sharedMass;
+	private MinMax<Vector2> _boost;
 	private bool _isFlying;
 	private float _minY;
 	private float _maxY;

@@ -10,5 +10,7 @@ public enum AnimatedSpriteMode
 	/// Once stops after the last frame, while loop starts again at the first.
 	/// </summary>
 	once, //play once
-	loop //loops without stopping
+	loop, //loops without stopping
+	NORMAL, //plays from the first frame
+	REVERSED //plays from the last frame back
 }

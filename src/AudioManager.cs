@@ -8,7 +8,7 @@ public class AudioManager : Singleton<AudioManager>
 {
 	public AudioClip[] _tracks;
 	bool  _isMusicPlaying;
-	public  AudioTrack  _currentTrack = null;
+	public  AudioTrack  _currentTrack;
 	float _appMusicVolume;
 	
 	public bool _autostartMusic = true;

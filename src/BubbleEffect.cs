@@ -6,6 +6,7 @@ using UnityEngine;
 public class BubbleEffect : MonoBehaviour
 {
 	private bool _hide = false;
+	public CreatureController _creature;
 	private Renderer _renderer;
 
 	private void Awake()
@@ -21,5 +22,16 @@ public class BubbleEffect : MonoBehaviour
 	public void Hide()
 	{
 		_hide = true;
+	}
+
+	/// <summary>
+	/// Follows its creature.
+	/// </summary>
+	private void LateUpdate()
+	{
+		if(_creature)
+		{
+			transform.position = _creature.transform.position;
+		}
 	}
 }

@@ -6,6 +6,7 @@ using UnityEngine;
 public class ButterEffect : MonoBehaviour
 {
 	private bool _hide = false;
+	public CreatureController _creature;
 
 	private void Awake()
 	{
@@ -19,5 +20,16 @@ public class ButterEffect : MonoBehaviour
 	public void Hide()
 	{
 		_hide = true;
+	}
+
+	/// <summary>
+	/// Follows its creature.
+	/// </summary>
+	private void LateUpdate()
+	{
+		if(_creature)
+		{
+			transform.position = _creature.transform.position;
+		}
 	}
 }

@@ -29,6 +29,21 @@ public class CircularBuffer
     ++_count;
   }
 
+  /// <summary>
+  /// Takes the oldest element out, or null when there is none.
+  /// </summary>
+  public object Pop()
+  {
+    if (_count == 0)
+    {
+      return null;
+    }
+    object o = _buffer[_back];
+    _back = (_back + 1) % _buffer.Length;
+    --_count;
+    return o;
+  }
+
   public void Set(int index, object o)
   {
     _buffer[index] = o;

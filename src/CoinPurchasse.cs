@@ -8,12 +8,12 @@ public class CoinPurchasse : InAppProduct {
     private string _priceLocale;
     private string _productIdentifier;
 
-    public bool gotServerResponse { set { this._gotServerResponse = value; } }
-    public string localizedDescription { set { this._localizedDescription = value; } }
-    public string localizedTitle { set { this._localizedTitle = value; } }
-    public string price { set { this._price = value; } }
-    public string priceLocale { set { this._priceLocale = value; } }
-    public string productIdentifier { set { this._productIdentifier = value; } }
+    public bool gotServerResponse { get { return this._gotServerResponse; } set { this._gotServerResponse = value; } }
+    public string localizedDescription { get { return this._localizedDescription; } set { this._localizedDescription = value; } }
+    public string localizedTitle { get { return this._localizedTitle; } set { this._localizedTitle = value; } }
+    public string price { get { return this._price; } set { this._price = value; } }
+    public string priceLocale { get { return this._priceLocale; } set { this._priceLocale = value; } }
+    public string productIdentifier { get { return this._productIdentifier; } set { this._productIdentifier = value; } }
 
     public CoinPurchasse(string productIdentifier) { this._productIdentifier = productIdentifier; }
 }

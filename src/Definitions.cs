@@ -6,13 +6,42 @@ public enum SoundVolumeType
 	music
 };
 
+public enum FakeTouchPhase
+{
+	Began,
+	Moved,
+	Stationary,
+	Ended,
+	Canceled
+}
+
 #if UNITY_IPHONE || UNITY_ANDROID || UNITY_WP8
 public struct FakeTouch {
-	public FakeTouch(Touch touch) {}
+	public Vector3 Position;
+	public FakeTouchPhase Phase;
+	public float Area;
+
+	public FakeTouch(Touch touch) : this(touch.position, (FakeTouchPhase)touch.phase) {}
+
+	public FakeTouch(Vector3 position, FakeTouchPhase phase) {
+		Position = position;
+		Phase = phase;
+		Area = 0;
+	}
 };
 #else
 public struct FakeTouch {
-	public FakeTouch(Touch touch) {}
+	public Vector3 Position;
+	public FakeTouchPhase Phase;
+	public float Area;
+
+	public FakeTouch(Touch touch) : this(touch.position, (FakeTouchPhase)touch.phase) {}
+
+	public FakeTouch(Vector3 position, FakeTouchPhase phase) {
+		Position = position;
+		Phase = phase;
+		Area = 0;
+	}
 };
 #endif
 

@@ -13,4 +13,46 @@ internal partial class Duration
     _timeStart = Time.time;
     _timeEnd = _timeStart + _duration;
   }
+
+  public bool Active()
+  {
+    return Time.time < _timeEnd;
+  }
+
+  /// <summary>
+  /// Goes from 0 at the start to 1 at the end.
+  /// </summary>
+  public float Lerp()
+  {
+    return _duration > 0.0f ? Mathf.Clamp01((Time.time - _timeStart) / _duration) : 1.0f;
+  }
+
+  /// <summary>
+  /// Seconds since the start.
+  /// </summary>
+  public float Current()
+  {
+    return Time.time - _timeStart;
+  }
+
+  /// <summary>
+  /// Used as a number, a duration is a counter that starts at its length and that callers step
+  /// with + and -.
+  /// </summary>
+  public static implicit operator float(Duration d)
+  {
+    return d._duration;
+  }
+
+  public static Duration operator +(Duration d, float seconds)
+  {
+    d._duration += seconds;
+    return d;
+  }
+
+  public static Duration operator -(Duration d, float seconds)
+  {
+    d._duration -= seconds;
+    return d;
+  }
 }

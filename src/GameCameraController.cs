@@ -39,9 +39,17 @@ public class GameCameraController : MonoBehaviour
 
 
 
+	/// <summary>
+	/// Height of the camera's view.
+	/// </summary>
+	public float _height;
+
 	#region Unity Methods
 	void Awake()
 	{
+		_camera = GetComponent<Camera>();
+		_orthographicSize = _camera.orthographicSize;
+		_height = _orthographicSize * 2f;
 	}
 
 	void LateUpdate() 
@@ -51,6 +59,14 @@ public class GameCameraController : MonoBehaviour
 	#endregion
 
 	#region Properties
+	/// <summary>
+	/// Half the view's width: how far its left edge is from the camera.
+	/// </summary>
+	public float xNear
+	{
+		get { return _orthographicSize * _camera.aspect; }
+	}
+
 	public float ZoomFactor
 	{
 		// Write-only property; nothing can read the zoom factor back.

@@ -14,8 +14,20 @@ public class GameObjectBounds : MonoBehaviour
 	bool _referencePositionAndScaleAreValid;
 
 	#region Unity Methods
+	public Bounds Get()
+	{
+		ComputeRendererBounds();
+		return _rendererBounds;
+	}
+
 	void ComputeRendererBounds()
 	{
+		Renderer[] renderers = GetComponentsInChildren<Renderer>(true);
+		_rendererBounds = renderers.Length > 0 ? renderers[0].bounds : new Bounds(transform.position, Vector3.zero);
+		foreach (Renderer r in renderers)
+		{
+			_rendererBounds.Encapsulate(r.bounds);
+		}
 	}
 	
 	void ComputeCollisionBounds() 

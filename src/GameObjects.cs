@@ -66,7 +66,14 @@ public enum BreakableMaterial
 	cloud
 }
 
-public enum OscillatorAxis
+public static class BreakableMaterialExtension
 {
-	x,y
+	/// <summary>
+	/// The material's name, capitalised: volcanicRock gives "VolcanicRock".
+	/// </summary>
+	public static string GetKey(this BreakableMaterial material)
+	{
+		string name = material.ToString();
+		return char.ToUpper(name[0]) + name.Substring(1);
+	}
 }

@@ -10,6 +10,8 @@ public class GameStatsManager : Singleton<GameStatsManager> {
 	private float _topSpeed = 0;
 	private float _topHeight = 0;
 	private float _topDistance = 0;
+	private float _speed = 0;
+	private float _timeLastPickup = 0;
 	
 	/// <summary>
 	/// Replaces any earlier world and level on each call.
@@ -32,19 +34,24 @@ public class GameStatsManager : Singleton<GameStatsManager> {
 	}
 	
 	public void PickPebble() {
-		
+		_pebblesPicked++;
+		_timeLastPickup = Time.time;
 	}
 	
+	/// <summary>
+	/// Each setter keeps the run's top value; the speed is also kept as the current one.
+	/// </summary>
 	public void SetSpeed(float speed) {
-		
+		_speed = speed;
+		if(speed > _topSpeed) _topSpeed = speed;
 	}
 	
 	public void SetHeight(float height) {
-		
+		if(height > _topHeight) _topHeight = height;
 	}
 	
 	public void SetDistance(float distance) {
-		
+		if(distance > _topDistance) _topDistance = distance;
 	}
 	
 	public int Distance { 
@@ -54,5 +61,21 @@ public class GameStatsManager : Singleton<GameStatsManager> {
 	
 	public int PebblesPicked { 
 		get { return _pebblesPicked; }
+	}
+	
+	public float Height {
+		get { return _topHeight; }
+	}
+	
+	public float TopSpeed {
+		get { return _topSpeed; }
+	}
+	
+	public float Speed {
+		get { return _speed; }
+	}
+	
+	public float TimeSinceLastPickup {
+		get { return Time.time - _timeLastPickup; }
 	}
 }

@@ -9,12 +9,12 @@ public class GoodRatingTool : MonoBehaviour {
     private string _serializationPrefix;
 
     public void RequestTool() {
-        if (Device.isWebPlayer) { return; }
+        if (Application.isWebPlayer) { return; }
         ARTCore.Instance.RequestTool();
     }
 
     public void ShowTool() {
-        if (Device.isWebPlayer) { return; }
+        if (Application.isWebPlayer) { return; }
         ARTCore.Instance.ShowTool();
     }
 

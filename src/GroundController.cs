@@ -6,7 +6,7 @@ public class GroundController : RecyclableObjectController
   {
     // Once the piece is more than 20 units behind the camera it is deactivated and handed back to
     // its manager's pool.
-    if (transform.IsBehind(GameCameraManager.GetInstance().Get().transform, 20.0f))
+    if (transform.IsBehind(GameManager.Instance._camera.transform, 20.0f))
     {
       Freeze();
     }

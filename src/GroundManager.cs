@@ -17,7 +17,20 @@ public partial class GroundManager : RecyclableObjectManager
 
       // The overshoot past zero is subtracted, so the gap between pieces stays at 30 units however
       // large a single step's delta is.
-      _nextSpawnOffset = 30.0f - LevelManager.GetDistance;
+      _nextSpawnOffset = 30.0f + _nextSpawnOffset;
     }
+  }
+
+  /// <summary>
+  /// The top of the terrain under the position, or 0 where there is none.
+  /// </summary>
+  public static float GetGroundHeightUnderPosition(Vector3 position)
+  {
+    RaycastHit hit;
+    if (Physics.Raycast(new Vector3(position.x, 1000.0f, position.z), -Vector3.up, out hit, Mathf.Infinity, UnityExtended.BitMaskFromStringArray(WorldMaterialInfo.Simple)))
+    {
+      return hit.point.y;
+    }
+    return 0.0f;
   }
 }

@@ -98,7 +98,7 @@ public class HudPaintLevel : Singleton<HudPaintLevel> {
         float oldTimeScale = Time.timeScale;
         CrosshairManager.Instance.HoveringTime();
         Time.timeScale = 0;
-        for (Duration duration = new Duration(time); ; duration -= Time.deltaTime) {
+        for (Duration duration = new Duration(time); ; duration -= Time.unscaledDeltaTime) {
             yield return 0;
             if (duration <= 0) {
                 Time.timeScale = oldTimeScale;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 public class IAPShopManager : Singleton<IAPShopManager>, InAppPurchasseCallback {
 
     private ReadPackButton _currentButton = null;
-    private CoinPack _currentPack;
+    private ShopPurchasseCoinSetting _currentPack;
 
     public Transform LoadingIcon;
     public Button[] ReadButtons;
@@ -24,7 +24,7 @@ public class IAPShopManager : Singleton<IAPShopManager>, InAppPurchasseCallback 
 
     public void ReadProduct(CoinPack pack, ReadPackButton button) {
         _currentButton = button;
-        _currentPack = pack;
+        _currentPack = GameSettings.Shop_Purchasse_Coin_Settings[(int)pack];
         Destroy(WatchButton.gameObject);
         Loading();
         _purchaseManager.ReadProduct(_currentPack.product, this);
@@ -42,17 +42,20 @@ public class IAPShopManager : Singleton<IAPShopManager>, InAppPurchasseCallback 
     }
 
     public void ReadProductRequestCompleted(InAppProduct product) {
+        NotLoading();
+        DisplayError(new ShopErrorSetting("Coins", 1, _currentPack.price));
     }
 
     public void ReadProductRequestFailed(string errorMsg) {
+        NotLoading();
         DisplayError(new ShopErrorSetting("Signal", -1, "Connexion échouée"));
         InAppPurchasse.CloseReadProductInfo();
     }
 
     public void BuyProductRequestCompleted(InAppTransaction transaction) {
-        DisplayError(new ShopErrorSetting("Coins", 1, "Ajout de " + _currentPack.description));
-        AudioManager.Play("Pop");
-        CoinManager.Instance.Earn(_currentPack.quantity);
+        DisplayError(new ShopErrorSetting("Coins", 1, "Ajout de " + _currentPack.GetNativeDescription()));
+        MenuSoundManager.Instance.PlayMenuSound(MenuSound.kaching);
+        PersistenceManager.Instance.Money += _currentPack.quantity;
         _currentPack = null;
         InAppPurchasse.CloseReadProductInfo();
     }
@@ -62,15 +65,24 @@ public class IAPShopManager : Singleton<IAPShopManager>, InAppPurchasseCallback 
         InAppPurchasse.CloseTransaction();
     }
 
+    /// <summary>
+    /// Shows the message in the "Message" label and, of the "Icons", only the one it names.
+    /// </summary>
     public void DisplayError(ShopErrorSetting settings) {
+        transform.Find("Message").GetComponent<SpriteText>().Text = settings.message;
+        foreach (Transform icon in transform.Find("Icons")) {
+            icon.gameObject.SetActive(icon.name == settings.icon);
+        }
     }
 
     public void ReadProductListRequestCompleted(Dictionary<string, InAppProduct> products) {
     }
 
     private void Loading() {
+        LoadingIcon.active = true;
     }
 
     private void NotLoading() {
+        LoadingIcon.active = false;
     }
 }

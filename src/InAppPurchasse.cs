@@ -29,6 +29,13 @@ public class InAppPurchasse : MonoBehaviour {
 
     [DllImport("__Internal")] public static extern string GetErrorMsg();
 
+    public static InAppPurchasse Instance { get { return _instance; } }
+
+    private void Awake() {
+        _instance = this;
+        Init();
+    }
+
     private void Init() {
 #if UNITY_IPHONE
             _productFactory = new InAppProductFactory();

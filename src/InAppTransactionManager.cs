@@ -14,8 +14,18 @@ public class InAppTransactionManager {
     const string BVRS_KEY = "InAppTransactionBvrs";
 
     private void Write(string key, string value) {
+        PlayerPrefs.SetString(key, value);
     }
 
+    /// <summary>
+    /// Writes the store's current transaction, field by field in the store's order, under its keys.
+    /// </summary>
     public void Persist(InAppTransaction transaction) {
+        string[] keys = { PURCHASSED_PRODUCTID_ENTIFIER_KEY, PAYMENT_QUANTITY_KEY, TRANSACTION_IDENTIFIER_KEY, TRANSACTION_DATE_KEY, ORIGINAL_TRANSACTION_ID_KEY,
+                          ORIGINAL_PURCHASE_DATE_KEY, APP_ITEM_ID_KEY, VERSION_EXTERNAL_IDENTIFIER_KEY, BID_KEY, BVRS_KEY };
+        for (int i = 0; i < keys.Length; i++) {
+            Write(keys[i], InAppTransactionFactory.TransactionContentAt(i));
+        }
+        PlayerPrefs.Save();
     }
 }

@@ -31,7 +31,29 @@ public class InputManager : MonoBehaviour {
     public ArrayList _fingers;
     private bool _wasMouseDown = false;
 
+    /// <summary>
+    /// A finger is down; a finger came up this frame.
+    /// </summary>
+    public bool pressing = false;
+    public bool releasing = false;
+    private Vector3 _position;
+
+    public static InputManager Instance { get { return _instance; } }
+
+    private void Awake() {
+        _instance = this;
+        _fingers = new ArrayList();
+    }
+
+    /// <summary>
+    /// The last touch, in world coordinates through the main camera.
+    /// </summary>
+    public Vector3 GetPosition() {
+        return Camera.main.ScreenToWorldPoint(new Vector3(_position.x, _position.y, -Camera.main.transform.position.z));
+    }
+
     private void HandleTouch(FakeTouch touch) {
+        _position = touch.Position;
         if (touch.Phase == FakeTouchPhase.Canceled) {
             CleanupEndedTouches();
             foreach (Finger finger in _fingers) {
@@ -136,5 +158,12 @@ public class InputManager : MonoBehaviour {
         HandlePCInput();
 
         HandleIPhoneInput();
+
+        bool down = false;
+        foreach (Finger finger in _fingers) {
+            down |= finger.IsUpdated;
+        }
+        releasing = pressing && !down;
+        pressing = down;
     }
 }

@@ -15,6 +15,7 @@ public class KickerManager : Singleton<KickerManager> {
     private bool _started = false;
     private bool _finished = false;
     private bool _groundHit = false;
+    private bool _moved = false;
 
     public void StartGame() {
         if (_started == true) { return; }
@@ -22,11 +23,27 @@ public class KickerManager : Singleton<KickerManager> {
         _startingX = PlaygroundManager.Instance._serverPower == 0 ? 
                 this.transform.Find("TriggerForceImpact").transform.position.x :
                 this.transform.Find("KickerPlatform").transform.position.x;
+        _lastX = this.transform.Find("Victim").transform.position.x;
         PebbleBunchManager.StartGame();
         CrosshairManager.Instance.StopHoveringPosition();
     }
 
+    /// <summary>
+    /// Follows the victim after the start: the run's stats, then the score once it has moved and
+    /// come to rest.
+    /// </summary>
     private void FixedUpdate() {
+        if (_started == false || _finished == true) { return; }
+        Vector3 p = this.transform.Find("Victim").transform.position;
+        GameStatsManager.Instance.SetDistance(p.x - _startingX);
+        GameStatsManager.Instance.SetHeight(p.y);
+        GameStatsManager.Instance.SetSpeed((p.x - _lastX) / Time.fixedDeltaTime);
+        if (p.x != _lastX) {
+            _moved = true;
+        } else if (_moved) {
+            StartCoroutine(computeScore());
+        }
+        _lastX = p.x;
     }
 
     IEnumerator computeScore() {

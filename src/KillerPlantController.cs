@@ -59,6 +59,7 @@ public class KillerPlantController : MonoBehaviour
 		_animation = animation;
 		_head = transform.FindChild("Body/Head");
 		_mouth = _head.FindChild("Mouth").GetComponent<KillerPlantMouth>();
+		_mouth.SetController(this);
 	}
 
 	private void PlayChompSound()
@@ -92,6 +93,7 @@ public class KillerPlantController : MonoBehaviour
 		{
 			return;
 		}
+		_eatenVictim = other.GetComponent<VictimController>();
 		PlayChompSound();
 		_mouth.RemoveCollision();
 		StartCoroutine("EatFood");

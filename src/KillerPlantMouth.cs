@@ -11,6 +11,7 @@ public class KillerPlantMouth : MonoBehaviour
 	public void SetController(KillerPlantController controller)
 	{
 		_controller = controller;
+		_mouthCollider = collider;
 	}
 
 	private void Start()

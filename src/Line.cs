@@ -170,4 +170,6 @@ public class Line : MonoBehaviour
 	}
 
 	public void ClearDirty() { _dirty = false; }
+
+	public LinePoint GetFirstPoint() { return _firstPoint; }
 }

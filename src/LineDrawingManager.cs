@@ -21,8 +21,12 @@ internal class LineDrawingManager : Singleton<LineDrawingManager>
 
 	public Material LineMaterial { get; private set; }
 
+	/// <summary>
+	/// The tank starts full.
+	/// </summary>
 	protected override void Init()
 	{
+		_paintLevel = 1f;
 	}
 
 	private void StartLine(Vector3 position)
@@ -41,7 +45,7 @@ internal class LineDrawingManager : Singleton<LineDrawingManager>
 	private void AddLinePoint(Vector3 position)
 	{
 		// Drawing only works for the caveman and only while ink is available.
-		if(_drawDisabled || PersistenceManager.Instance.Character != GameCharacter.GAME_CAVEMAN)
+		if(_drawDisabled || PersistenceManager.Instance.Character != GameCharacter.caveman)
 		{
 			return;
 		}
@@ -69,7 +73,7 @@ internal class LineDrawingManager : Singleton<LineDrawingManager>
 		this._currentLine.AddPoint(position);
 
 		// A stroke also ends as soon as the ink runs out mid-draw.
-		if(PersistenceManager.Instance.Character == GameCharacter.GAME_CAVEMAN && _paintLevel <= .01f)
+		if(PersistenceManager.Instance.Character == GameCharacter.caveman && _paintLevel <= .01f)
 		{
 			EndLine();
 		}
@@ -92,7 +96,7 @@ internal class LineDrawingManager : Singleton<LineDrawingManager>
 	/// </summary>
 	private void AddPaint(float quantity)
 	{
-		if(GameManager.Instance._invincibleMode || PersistenceManager.Instance.Character != GameCharacter.GAME_CAVEMAN)
+		if(GameManager.Instance._invincibleMode || PersistenceManager.Instance.Character != GameCharacter.caveman)
 		{
 			return;
 		}
@@ -102,9 +106,9 @@ internal class LineDrawingManager : Singleton<LineDrawingManager>
 		Instance._lineFreeInkMaterial.SetFloat("_Paint", _paintLevel);
 
 		// Only a step exactly equal to the drawing drain rate shakes the hunger bar.
-		if(quantity == PersistenceManager.Instance.Creature.hungerData._fallRate)
+		if(-quantity == GameSettings.Paint_Consumption_Rate / GameSettings.Paint_Maximum_Amount)
 		{
-			UnityExtended.GetComponentInChildren<HungerLevelUI>(GameObject.Find("GameHungerLevelUI").transform).Shake();
+			UnityExtended.GetComponentInChildren<HudPaintLevel>(GameObject.Find("GameHungerLevelUI").transform).BlinkGray();
 		}
 
 		// At or below 0.01 ink counts as empty. Drawing is disabled until the level rises above
@@ -177,9 +181,9 @@ internal class LineDrawingManager : Singleton<LineDrawingManager>
 	/// </summary>
 	private void FixedUpdate()
 	{
-		if(PersistenceManager.Instance.Character == GameCharacter.GAME_CAVEMAN)
+		if(PersistenceManager.Instance.Character == GameCharacter.caveman)
 		{
-			CavemanControllerInputManager input = CavemanControllerInputManager.Instance;
+			InputManager input = InputManager.Instance;
 			if(input.releasing || (_paintLevel <= .01f))
 			{
 				EndLine();
@@ -188,7 +192,7 @@ internal class LineDrawingManager : Singleton<LineDrawingManager>
 			{
 				// In frozen time, drawing drains 40% of the normal rate. For example, a fall rate
 				// of 0.01 gives 0.004 per step.
-				AddPaint(-PersistenceManager.Instance.Creature.hungerData._fallRate * 4 / 10);
+				AddPaint(-GameSettings.Paint_Consumption_Rate / GameSettings.Paint_Maximum_Amount * 4 / 10);
 				SceneElementsHelpers h = GameObject.FindWithTag("Player").GetComponent<SceneElementsHelpers>();
 				if(h.CollidersContainApproach() || h.CollidersContainPoint(input.GetPosition()))
 				{
@@ -208,19 +212,19 @@ internal class LineDrawingManager : Singleton<LineDrawingManager>
 			{
 				EndLine();
 				// In frozen time while not drawing, ink still drains at half the normal rate.
-				AddPaint(-PersistenceManager.Instance.Creature.hungerData._fallRate / 2);
+				AddPaint(-GameSettings.Paint_Consumption_Rate / GameSettings.Paint_Maximum_Amount / 2);
 			}
 			else if(input.pressing)
 			{
 				_wasDrawing = true;
-				AddPaint(-PersistenceManager.Instance.Creature.hungerData._fallRate);
+				AddPaint(-GameSettings.Paint_Consumption_Rate / GameSettings.Paint_Maximum_Amount);
 				AddLinePoint(input.GetPosition());
 				_lineMarkerEnd.position = input.GetPosition();
 			}
 			else
 			{
 				// Ink refills only when the player is not touching and time is not frozen.
-				AddPaint(PersistenceManager.Instance.Creature.hungerData._restoreRate);
+				AddPaint(GameSettings.Paint_Recovery_Per_Second / GameSettings.Paint_Maximum_Amount * Time.fixedDeltaTime);
 			}
 		}
 	}

@@ -31,8 +31,21 @@ internal class LineExplosionManager : Singleton<LineExplosionManager>
 		}
 	}
 	
+	/// <summary>
+	/// Every point of the line bursts.
+	/// </summary>
 	public void ExplodeLine(Line line)
 	{
+		for(LinePoint point = line.GetFirstPoint(); point; point = point.GetNext())
+		{
+			StartCoroutine(ExplodePoint(point.transform.position));
+		}
+	}
+
+	private IEnumerator Kaboom(Vector3 p)
+	{
+		FuckYeahManager.Instance.Show(FuckYeah.Kaboom, 1.0f, p, 1.0f);
+		yield break;
 	}
 
 	private IEnumerator ExplodePoint(Vector3 p)

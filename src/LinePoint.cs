@@ -23,4 +23,9 @@ public class LinePoint : MonoBehaviour
 	{
 		_nextPoint = next;
 	}
+
+	public LinePoint GetNext()
+	{
+		return _nextPoint;
+	}
 }

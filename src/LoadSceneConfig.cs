@@ -27,4 +27,14 @@ public class LoadSceneConfig : LoadingManagerConfig
 	{
 		yield return null;
 	}
+
+	public override IEnumerator unloadTerrain()
+	{
+		return UnloadScene();
+	}
+
+	public override IEnumerator loadTerrain()
+	{
+		return LoadScene();
+	}
 }

@@ -29,4 +29,14 @@ public class LoadWorldConfig : LoadingManagerConfig
 		float time = Time.fixedTime;
 		yield return null;
 	}
+
+	public override IEnumerator unloadTerrain()
+	{
+		return UnloadScene();
+	}
+
+	public override IEnumerator loadTerrain()
+	{
+		return LoadScene();
+	}
 }

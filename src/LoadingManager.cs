@@ -14,6 +14,8 @@ public class LoadingManager : MonoBehaviour
 
 	public bool IsFirstLoad { get; set; }
 
+	public static bool IsLoading { get { return _instance && _instance._isLoading; } }
+
 	public void ChangeConfig(LoadingManagerConfig newConfig)
 	{
 		_currentConfig = newConfig;
@@ -39,6 +41,15 @@ public class LoadingManager : MonoBehaviour
 	
 	private IEnumerator LoadAll(IEnumerator[] unloadCoroutines, IEnumerator[] loadCoroutines)
 	{
-		yield break;
+		_isLoading = true;
+		foreach(IEnumerator unload in unloadCoroutines)
+		{
+			yield return StartCoroutine(unload);
+		}
+		foreach(IEnumerator load in loadCoroutines)
+		{
+			yield return StartCoroutine(load);
+		}
+		_isLoading = false;
 	}
 }

@@ -14,4 +14,24 @@ public class LoadingManagerConfig
 	{
 		yield break;
 	}
+
+	public virtual IEnumerator loadTerrain()
+	{
+		return Nothing();
+	}
+
+	public virtual IEnumerator loadBackground()
+	{
+		return Nothing();
+	}
+
+	public virtual IEnumerator unloadTerrain()
+	{
+		return Nothing();
+	}
+
+	public virtual IEnumerator unloadBackground()
+	{
+		return Nothing();
+	}
 }

@@ -6,7 +6,7 @@ using UnityEngine;
 public class LocalizationManager : Singleton<LocalizationManager>
 {
 	public static readonly string _languageKey = "Language";
-	public static readonly Language _defaultLanguage = Language.ENG;
+	public static readonly Language _defaultLanguage = Language.english;
 	private Language _currentLanguage;
 	
 	protected override void Init()
@@ -22,14 +22,17 @@ public class LocalizationManager : Singleton<LocalizationManager>
 		}
 	}
 
+	public Language CurrentLanguage { get { return _currentLanguage; } }
+
 	public void ChangeLanguage(Language lang)
 	{
 		_currentLanguage = lang;
+		PlayerPrefs.SetInt(_languageKey, (int)lang);
 	}
 
 	public void ChangeToNextLanguage()
 	{
 		// Only toggles between English and French. Any other language switches to English.
-		ChangeLanguage(_currentLanguage == Language.ENG ? Language.FRE : Language.ENG);
+		ChangeLanguage(_currentLanguage == Language.english ? Language.french : Language.english);
 	}
 }

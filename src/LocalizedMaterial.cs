@@ -7,7 +7,7 @@ using System.Collections;
 /// </summary>
 public class LocalizedMaterial : MonoBehaviour
 {
-	private Language _currentLanguage = Language.ENG;
+	private Language _currentLanguage = Language.english;
 	public Material _frenchMaterial = null;
 	private Material _englishMaterial = null;
 	public bool _dynamicUpdate = false;
@@ -36,6 +36,8 @@ public class LocalizedMaterial : MonoBehaviour
 
 	private IEnumerator UpdateText()
 	{
+		_currentLanguage = LocalizationManager.Instance.CurrentLanguage;
+		renderer.sharedMaterial = _currentLanguage == Language.french ? _frenchMaterial : _englishMaterial;
 		yield break;
 	}
 }

@@ -6,6 +6,7 @@ using UnityEngine;
 public class MagnetEffect : MonoBehaviour
 {
 	private bool _hide = false;
+	public CreatureController _creature;
 	private Renderer[] _renderers;
 	public AudioSource _sound;
 
@@ -37,6 +38,17 @@ public class MagnetEffect : MonoBehaviour
 			{
 				r.enabled = on;
 			}
+		}
+	}
+
+	/// <summary>
+	/// Follows its creature.
+	/// </summary>
+	private void LateUpdate()
+	{
+		if(_creature)
+		{
+			transform.position = _creature.transform.position;
 		}
 	}
 }

@@ -53,6 +53,22 @@ public partial class NotificationWWWFetcher : MonoBehaviour
     private NotificationMsg _parsedMsg;
 
     /// <summary>
+    /// Each child element of the reply sets the message's property of the same name.
+    /// </summary>
+    private NotificationMsg ParseXMLMessage(string xml) {
+		NotificationMsg msg = new NotificationMsg();
+		System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+		document.LoadXml(xml);
+		foreach (System.Xml.XmlNode node in document.DocumentElement.ChildNodes) {
+			System.Reflection.PropertyInfo property = typeof(NotificationMsg).GetProperty(node.Name);
+			if (property != null) {
+				property.SetValue(msg, System.Convert.ChangeType(node.InnerText, property.PropertyType), null);
+			}
+		}
+		return msg;
+	}
+
+    /// <summary>
     /// Yields the WWW first so the caller waits for the download, then yields the parsed message. A
     /// caller must step past the request to reach it.
     /// </summary>

@@ -16,7 +16,7 @@ public class PauseManager : Singleton<PauseManager> {
 			_paused = true;
 			
 			// show pause menu
-			PauseMenu.instance.Show();
+			PauseMenu.Instance.Show();
 		}
 	}
 	
@@ -26,7 +26,7 @@ public class PauseManager : Singleton<PauseManager> {
 			_paused = false;
 			
 			// hide pause menu
-			PauseMenu.instance.Hide();
+			PauseMenu.Instance.Hide();
 		}
 	}
 }

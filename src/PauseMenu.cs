@@ -22,8 +22,8 @@ public class PauseMenu : Singleton<PauseMenu> {
 		float velocity = distance / time.duration;
 		
 		while(time > 0) {
-			transform.localPosition += new Vector3(0, 0, velocity * Time.deltaTime);
-			time += Time.deltaTime;
+			transform.localPosition += new Vector3(0, 0, velocity * Time.unscaledDeltaTime);
+			time -= Time.unscaledDeltaTime;
 			
 			yield return null;
 		}

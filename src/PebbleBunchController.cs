@@ -13,7 +13,7 @@ public class PebbleBunchController : RecyclableObjectController
   private void FixedUpdate()
   {
     // Same 20-unit cull distance as the other recyclable objects.
-    if (transform.IsBehind(GameCameraManager.GetInstance().Get().transform, 20.0f))
+    if (transform.IsBehind(GameManager.Instance._camera.transform, 20.0f))
     {
       Freeze();
     }

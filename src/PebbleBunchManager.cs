@@ -4,6 +4,14 @@ public class PebbleBunchManager : RecyclableObjectManager
 {
   private float _nextSpawnOffset;
 
+  /// <summary>
+  /// The bunches spawn once the kick starts; the manager waits disabled until then.
+  /// </summary>
+  public void StartGame()
+  {
+    enabled = true;
+  }
+
   private void FixedUpdate()
   {
     _nextSpawnOffset -= LevelManager.GetDelta;
@@ -16,7 +24,7 @@ public class PebbleBunchManager : RecyclableObjectManager
 
       // The overshoot is carried into the next 30-unit gap, so spacing does not drift with frame
       // rate.
-      _nextSpawnOffset = 30.0f - LevelManager.GetDistance;
+      _nextSpawnOffset = 30.0f + _nextSpawnOffset;
     }
   }
 }

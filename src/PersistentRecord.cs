@@ -28,7 +28,7 @@ public class PersistentRecord
 
 	public void SaveRecord(int score)
 	{
-		if(_sorting == RecordSorting.ASC)
+		if(_sorting == RecordSorting.lowerIsBetter)
 		{
 			// A missing key counts as "no record yet", so the first ASC score is always saved.
 			if(!PlayerPrefs.HasKey(_id) || score < PlayerPrefs.GetInt(_id))

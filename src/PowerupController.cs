@@ -27,7 +27,7 @@ public class PowerupController : RecyclableObjectController
 
   private void FixedUpdate()
   {
-    if (transform.IsBehind(GameCameraManager.GetInstance().Get().transform, 20.0f))
+    if (transform.IsBehind(GameManager.Instance._camera.transform, 20.0f))
     {
       Freeze();
     }

@@ -14,7 +14,7 @@ public class PowerupManager : RecyclableObjectManager
       // Floats 3 units above the ground under the spawner so that a jump is needed to reach it.
       go.transform.position = new Vector3(transform.position.x, GroundManager.GetGroundHeightUnderPosition(transform.position) + 3.0f, transform.position.z);
 
-      _nextSpawnOffset = 30.0f - LevelManager.GetDistance;
+      _nextSpawnOffset = 30.0f + _nextSpawnOffset;
     }
   }
 }

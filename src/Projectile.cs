@@ -24,6 +24,7 @@ public class Projectile : MonoBehaviour
 	private void Awake()
 	{
 		_transform = transform;
+		_touchTrigger = _transform.Find("collider");
 		if(rigidbody)
 		{
 			_massBackup = rigidbody.mass;

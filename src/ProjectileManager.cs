@@ -11,18 +11,22 @@ public class ProjectileManager : Singleton<ProjectileManager>
 
 	public void Register(Projectile projectile)
 	{
+		_projectiles.AddLast(projectile);
 	}
 
 	public void Register(CreatureController creature)
 	{
+		_creatures.AddLast(creature);
 	}
 	
 	public void Unregister(Projectile projectile)
 	{
+		_projectiles.Remove(projectile);
 	}
 
 	public void Unregister(CreatureController creature)
 	{
+		_creatures.Remove(creature);
 	}
 	
 	/// <summary>

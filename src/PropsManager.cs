@@ -18,7 +18,7 @@ public class PropsManager : RecyclableObjectManager
 
       // Gap = _minDistance ± _randomOffset, minus this step's overshoot; for example 10 ± 2 gives
       // a gap of 8 to 12 units.
-      _nextSpawnOffset = _minDistance + Random.Range(-_randomOffset, +_randomOffset) - LevelManager.GetDistance;
+      _nextSpawnOffset = _minDistance + Random.Range(-_randomOffset, +_randomOffset) + _nextSpawnOffset;
     }
   }
 }

@@ -64,7 +64,7 @@ public class RecyclableObjectController : MonoBehaviour
 
   private void Start()
   {
-    _camera = GameCameraManager.GetInstance().Get();
+    _camera = GameManager.Instance._camera;
   }
 
   /// <summary>

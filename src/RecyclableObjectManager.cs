@@ -36,7 +36,7 @@ public partial class RecyclableObjectManager : MonoBehaviour
       // never less than 1.
       float areaPerInstance = 4.0f * 600.0f;
       float ratioSpawnPerSecond = 0.1f;
-      float instancesPerSecond = (World.GetSpeed() * 4.0f - _templates[i]._width) * ratioSpawnPerSecond;
+      float instancesPerSecond = (LevelManager.GetSpeed() * 4.0f - _templates[i]._width) * ratioSpawnPerSecond;
 
       int count = Mathf.FloorToInt(instancesPerSecond / areaPerInstance);
       // With typical speeds the division gives 0, so each pool usually starts with a single
@@ -48,6 +48,7 @@ public partial class RecyclableObjectManager : MonoBehaviour
         GameObject go = Instantiate(_prefabs[i].gameObject) as GameObject;
 
         RecyclableObjectController controller = go.GetComponent<RecyclableObjectController>();
+        controller._template = _templates[i];
         // Init must come before Freeze, because Freeze reports to the manager that Init sets.
         controller.Init(this);
         controller.Freeze();
@@ -73,7 +74,7 @@ public partial class RecyclableObjectManager : MonoBehaviour
       _weightedRandomIndex.SetIndex(i, weight * _prefabs[i].GetComponent<RecyclableObjectController>().GetFrequency());
     }
 
-    _camera = GameCameraManager.GetInstance().Get();
+    _camera = GameManager.Instance._camera;
   }
 
   protected void ReturnToPool(RecyclableObjectController instance)
@@ -82,13 +83,37 @@ public partial class RecyclableObjectManager : MonoBehaviour
 
   public void NotifySpawn(RecyclableObjectController instance)
   {
-    // The pool is picked by the prefab's frequency value, so that value has to be a valid index
-    // into _pools.
-    _pools[instance._template._prefab.GetComponent<RecyclableObjectController>().GetFrequency()].Set(0, instance);
+    // The pool is picked by the index of the instance's prefab in _prefabs.
+    _pools[System.Array.IndexOf(_prefabs, instance._template._prefab)].Set(0, instance);
   }
 
   public void NotifyFreeze(RecyclableObjectController instance)
   {
-    _pools[instance._template._prefab.GetComponent<RecyclableObjectController>().GetFrequency()].Push(instance);
+    _pools[System.Array.IndexOf(_prefabs, instance._template._prefab)].Push(instance);
+  }
+
+  /// <summary>
+  /// Picks a prefab by weight, takes a frozen copy of it from its pool (an entry still out is passed
+  /// over) or makes a new copy, and spawns it here.
+  /// </summary>
+  protected GameObject PoolInstantiate()
+  {
+    int i = _weightedRandomIndex.GetIndex();
+    RecyclableObjectController controller = (RecyclableObjectController)_pools[i].Pop();
+    while (controller != null && controller.gameObject.activeSelf)
+    {
+      controller = (RecyclableObjectController)_pools[i].Pop();
+    }
+
+    if (controller == null)
+    {
+      GameObject go = Instantiate(_prefabs[i].gameObject) as GameObject;
+      controller = go.GetComponent<RecyclableObjectController>();
+      controller._template = _templates[i];
+      controller.Init(this);
+    }
+
+    controller.Spawn(transform.position);
+    return controller.gameObject;
   }
 }

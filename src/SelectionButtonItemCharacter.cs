@@ -13,6 +13,7 @@ public class SelectionButtonItemCharacter : SelectionButtonItem
   {
     // Expects the parent object to hold the SelectionCharacter highlight.
     transform.parent.GetComponent<SelectionCharacter>().SetCurrentCharacter(_character);
+    SelectionManager.Instance.SetCurrentCharacter(_character);
   }
 
 }

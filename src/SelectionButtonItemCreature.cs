@@ -13,6 +13,7 @@ public class SelectionButtonItemCreature : SelectionButtonItem
   {
     // Expects the parent object to hold the SelectionCreature highlight.
     transform.parent.GetComponent<SelectionCreature>().SetCurrentCreature(_creature);
+    SelectionManager.Instance.SetCurrentCreature(_creature);
   }
 
 }

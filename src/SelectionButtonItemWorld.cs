@@ -13,6 +13,7 @@ public class SelectionButtonItemWorld : SelectionButtonItem
   {
     // Expects the parent object to hold the SelectionWorld highlight.
     transform.parent.GetComponent<SelectionWorld>().SetCurrentWorld(_world);
+    SelectionManager.Instance.SetCurrentWorld(_world);
   }
 
 }

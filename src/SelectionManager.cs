@@ -23,12 +23,14 @@ public class SelectionManager : Singleton<SelectionManager>
   {
     _currentCreature = item;
     _selectionCreature.SetCurrentCreature(item);
+    PersistenceManager.Instance.Creature = item;
   }
 
   public void SetCurrentWorld(ShopItemWorld item)
   {
     _currentWorld = item;
     _selectionWorld.SetCurrentWorld(item);
+    PersistenceManager.Instance.World = item;
   }
 
   public void SetCurrentCharacter(GameCharacter character)
@@ -45,11 +47,10 @@ public class SelectionManager : Singleton<SelectionManager>
 
     if (character.IsUnlocked())
     {
-      GameCharacterSetting setting = (GameCharacterSetting)(character);
-      yield return LevelManager.SetCharacter(GameDatabase.GetInstance().
-        FindCharacterModelSettingByName(setting._modelKey));
+      GameCharacterSetting setting = character.GetSetting();
+      yield return LevelManager.SetCharacter(setting.character);
 
-      CharacterController controller = LevelManager.GetPlayer().GetComponent<CharacterController>();
+      CreatureController controller = LevelManager.GetPlayer().GetComponent<CreatureController>();
 
       LevelManager.GetPlayer().SetActive(true);
       // The CharacterController is switched off during the teleport so the new position is not
@@ -58,7 +59,7 @@ public class SelectionManager : Singleton<SelectionManager>
       LevelManager.GetPlayer().transform.position = new Vector3(0.0f, 8.0f, 0.0f);
       LevelManager.GetPlayer().transform.rotation = Quaternion.identity;
       controller.enabled = true;
-      controller.IE_land();
+      controller.PlayLandAnimation();
 
       _currentCharacter = character;
     }
@@ -78,7 +79,7 @@ public class SelectionManager : Singleton<SelectionManager>
 
     // The game camera is only turned back on when the character select page is not open.
     if(!CharacterSelectPage) {
-      GameCameraManager.GetInstance().Get().enabled = true;
+      GameManager.Instance._camera.enabled = true;
     }
 
   }
@@ -90,13 +91,13 @@ public class SelectionManager : Singleton<SelectionManager>
 
   public void Start()
   {
-    Debug.Log("---- " + PersistentDataManager.GetInstance().GetPersistentObject().GetCurrentCreature());
-    Debug.Log("---- " + ShopItemDatabase.GetInstance().FindCreatureByKey(PersistentDataManager.GetInstance().GetPersistentObject().GetCurrentCreature()));
+    Debug.Log("---- " + PersistenceManager.Instance.Creature);
+    Debug.Log("---- " + PersistenceManager.Instance.Creature);
 
     // Restores the saved creature, world and character at startup.
-    _currentCreature = ShopItemDatabase.GetInstance().FindCreatureByKey(PersistentDataManager.GetInstance().GetPersistentObject().GetCurrentCreature());
-    _currentWorld = ShopItemDatabase.GetInstance().FindWorldByKey(PersistentDataManager.GetInstance().GetPersistentObject().GetCurrentArena());
-    GameCharacter character = PersistentDataManager.GetInstance().GetPersistentObject().GetCurrentCharacter();
+    _currentCreature = PersistenceManager.Instance.Creature;
+    _currentWorld = PersistenceManager.Instance.World;
+    GameCharacter character = PersistenceManager.Instance.Character;
 
     SetCurrentCreature(_currentCreature);
     SetCurrentWorld(_currentWorld);

@@ -23,7 +23,7 @@ public class ShopButtonItem : Button
 
   protected void MarkPurchased()
   {
-    Transform t = Instantiate(ShopManager.GetInstance()._greenCheckMark) as Transform;
+    Transform t = Instantiate(ShopManager.Instance._greenCheckMark) as Transform;
     t.position = _mark.position;
     t.rotation = _mark.rotation;
 
@@ -33,7 +33,7 @@ public class ShopButtonItem : Button
 
   protected void MarkOverpriced()
   {
-    Transform t = Instantiate(ShopManager.GetInstance()._redCross) as Transform;
+    Transform t = Instantiate(ShopManager.Instance._redCross) as Transform;
     t.position = _mark.position;
     t.rotation = _mark.rotation;
 

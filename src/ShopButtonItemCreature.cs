@@ -6,8 +6,8 @@ public class ShopButtonItemCreature : ShopButtonItem
 
   public override void OnClick()
   {
-    ShopManager.GetInstance().SetCurrent(this, _creature._setting);
-    ShopItemPanel.GetInstance().SetItem(_creature._setting, transform.Find("MarkContainer/Mark"));
+    ShopManager.Instance.SetCurrent(this, _creature.GetSetting());
+    ShopItemPanel.Instance.SetItem(_creature.GetSetting(), transform.Find("MarkContainer/Mark"));
   }
 
   public override void SyncState()

@@ -8,7 +8,7 @@ public class ShopButtonItemPowerup : ShopButtonItem
   public override void SyncState()
   {
     // A powerup shows its level number instead of a check or cross mark.
-    _level.Text = ((ShopItemPowerupSetting)_powerup._setting).GetLevel();
+    _level.Text = ((ShopItemPowerupSetting)_powerup.GetSetting()).GetLevel();
   }
 
   public override void OnClick()
@@ -22,8 +22,8 @@ public class ShopButtonItemPowerup : ShopButtonItem
     }
     else
     {
-      ShopManager.GetInstance().SetCurrent(this, _powerup._setting);
-      ShopItemPanel.GetInstance().SetItem(_powerup._setting, transform.Find("MarkContainer/Mark"));
+      ShopManager.Instance.SetCurrent(this, _powerup.GetSetting());
+      ShopItemPanel.Instance.SetItem(_powerup.GetSetting(), transform.Find("MarkContainer/Mark"));
     }
   }
 }

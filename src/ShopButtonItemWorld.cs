@@ -6,8 +6,8 @@ public class ShopButtonItemWorld : ShopButtonItem
 
   public override void OnClick()
   {
-    ShopManager.GetInstance().SetCurrent(this, _world._setting);
-    ShopItemPanel.GetInstance().SetItem(_world._setting, transform.Find("MarkContainer/Mark"));
+    ShopManager.Instance.SetCurrent(this, _world.GetSetting());
+    ShopItemPanel.Instance.SetItem(_world.GetSetting(), transform.Find("MarkContainer/Mark"));
   }
 
   public override void SyncState()

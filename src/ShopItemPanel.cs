@@ -101,6 +101,7 @@ public class ShopItemPanel : Singleton<ShopItemPanel>
     }
 
     UpdateIcon(icon);
+    _cost.Text = item.GetCost().ToString();
 
     if (item is ShopItemPowerupSetting)
     {

@@ -14,15 +14,15 @@ public class ShopLabelMoney : Widget
   public void FixedUpdate()
   {
     // The label text is only rebuilt when the coin count has changed.
-    if (_money != PersistentDataManager.GetInstance().GetPersistentObject().GetCoins())
+    if (_money != PersistenceManager.Instance.Money)
     {
-      _money = PersistentDataManager.GetInstance().GetPersistentObject().GetCoins();
+      _money = PersistenceManager.Instance.Money;
       SyncState();
     }
   }
 
   public void SyncState()
   {
-    _label.Text = ""+ PersistentDataManager.GetInstance().GetPersistentObject().GetCoins();
+    _label.Text = ""+ PersistenceManager.Instance.Money;
   }
 }

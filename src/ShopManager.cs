@@ -25,25 +25,24 @@ public class ShopManager : Singleton<ShopManager>
   /// </summary>
   public void BuyItem()
   {
-    int money = PersistentDataManager.GetInstance().GetPersistentObject().GetCoins();
+    int money = PersistenceManager.Instance.Money;
 
     if (money >= _currentItem.GetCost())
     {
       // Coins are taken off before unlocking, and both are persisted together by the Save below.
-      PersistentDataManager.GetInstance().GetPersistentObject().AddCoins(-_currentItem.GetCost());
+      PersistenceManager.Instance.Money += -_currentItem.GetCost();
       _currentItem.Unlock();
       // Refreshes this button's mark now that the item is unlocked.
       _currentButton.SyncState();
 
       CheckAchievements();
 
-      PersistentDataManager.GetInstance().Save();
+      PersistenceManager.Instance.Save();
     }
   }
 
   private void CheckAchievements()
   {
-    int count = AchievementSetting.GetUnlockedCount(StatsManager.GetInstance());
-    NotificationUISender.SendMessage("Achievement", "unlocked " + count + "/" + AchievementSetting.GetTotalCount());
+    AchievementManager.Instance.MaybeMaybeAchieveShopKeeper();
   }
 }

@@ -6,10 +6,13 @@ using UnityEngine;
 public class Singleton<T> : MonoBehaviour where T : Component
 {
 	protected static T _instance;
+
+	public static T Instance { get { return _instance; } }
 	
 	void Awake()
 	{
-		
+		_instance = this as T;
+		Init();
 	}
 	
 	/// <summary>

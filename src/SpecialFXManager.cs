@@ -15,7 +15,7 @@ public class EmitterController
   {
     _prefab = t;
     _spawn = GameObject.Instantiate(_prefab, Vector3.zero, Quaternion.identity) as Transform;
-    _spawn.parent = SpecialFXManager.GetInstance().transform;
+    _spawn.parent = SpecialFXManager.Instance.transform;
     _emitters = new List<ParticleEmitter>();
 
     FindAllEmitters(_spawn);
@@ -170,6 +170,55 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
   private PepperEffect _pepperEffect;
 
   /// <summary>
+  /// One emitter controller per FX prefab.
+  /// </summary>
+  protected override void Init()
+  {
+    _footStepDust = new EmitterController(_footStepDustFX);
+    _footStepGrass = new EmitterController(_footStepGrassFX);
+    _footStepRock = new EmitterController(_footStepRockFX);
+    _footStepWater = new EmitterController(_footStepWaterFX);
+    _skid = new EmitterController(_skidFX);
+    _landDust = new EmitterController(_landDustFX);
+    _landGrass = new EmitterController(_landGrassFX);
+    _landRock = new EmitterController(_landRockFX);
+    _landWater = new EmitterController(_landWaterFX);
+    _stompLandDust = new EmitterController(_stompLandDustFX);
+    _stompLandGrass = new EmitterController(_stompLandGrassFX);
+    _stompLandRock = new EmitterController(_stompLandRockFX);
+    _stompLandWater = new EmitterController(_stompLandWaterFX);
+    _stompHit = new EmitterController(_stompHitFX);
+    _hurt = new EmitterController(_hurtFX);
+    _airJump = new EmitterController(_airJumpFX);
+    _endLevel = new EmitterController(_endLevelFX);
+    _bubblePop = new EmitterController(_bubblePopFX);
+    _newRecord = new EmitterController(_newRecordFX);
+    _crash = new EmitterController(_crashFX);
+    _sparkle = new EmitterController(_sparkleFX);
+    _stunned = new EmitterController(_stunnedFX);
+    _chargeHit = new EmitterController(_chargeHitFX);
+    _bounce = new EmitterController(_bounceFX);
+    _die = new EmitterController(_dieFX);
+    _steamPreOn = new EmitterController(_steamPreOnFX);
+    _steam = new EmitterController(_steamFX);
+    _respawn = new EmitterController(_respawnFX);
+    _pickupEgg = new EmitterController(_pickupEggFX);
+    _breakMelon = new EmitterController(_breakMelonFX);
+    _breakBone = new EmitterController(_breakBoneFX);
+    _breakRock = new EmitterController(_breakRockFX);
+    _breakPumpkin = new EmitterController(_breakPumpkinFX);
+    _breakPepper = new EmitterController(_breakPepperFX);
+    _breakVolcanicRock = new EmitterController(_breakVolcanicRockFX);
+    _breakCloud = new EmitterController(_breakCloudFX);
+
+    _pickupJellyBean = new EmitterController[_pickupJellyBeanFX.Length];
+    for (int i = 0; i < _pickupJellyBeanFX.Length; ++i)
+    {
+      _pickupJellyBean[i] = new EmitterController(_pickupJellyBeanFX[i]);
+    }
+  }
+
+  /// <summary>
   /// Tags other than Ground, Grass, Rock and Water play nothing.
   /// </summary>
   public void PlayFootStepFX(Vector3 position, string tag)
@@ -242,15 +291,14 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
   {
     _hurt.Emit(hurtCreature.transform.position + new Vector3(0.0f, 0.4f, 0.0f));
 
-    PersistentManager.GetInstance().PlaySound(SoundKey.Hurt);
+    GameSoundManager.Instance.PlayPugHitSound(hurtCreature.transform.position);
   }
 
   public void PlayAirJumpFX(Vector3 position)
   {
     _airJump.Emit(position);
-    PersistentManager.GetInstance().PlaySound(SoundKey.DoubleJump);
-    StatsManager.GetInstance().Add(StatKey.DoubleJump, 1);
-    FuckYeahManager.GetInstance().Show(FuckYeah.DoubleJump);
+    GameStatsManager.Instance.AddToCombo();
+    FuckYeahManager.Instance.Show(FuckYeah.Boing);
   }
 
   public void PlayEndLevelFX(Vector3 position)
@@ -311,7 +359,6 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
 
   public void PlayRespawnFX(Vector3 position)
   {
-    PersistentManager.GetInstance().PlaySound(SoundKey.BonusTeleport0002);
     _respawn.Emit(position);
   }
 
@@ -325,7 +372,7 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
 
   public void PlayPickupEggFX(Vector3 position)
   {
-    PersistentManager.GetInstance().PlaySound(SoundKey.FoodEggPickup);
+    GameSoundManager.Instance.PlayPowerupEggSound();
     _pickupEgg.Emit(position);
   }
 
@@ -367,7 +414,7 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
     Transform spawn = GameObject.Instantiate(_bubbleEffectPrefab, t.position, _bubbleEffectPrefab.rotation) as Transform;
     _bubbleEffect = spawn.gameObject.AddComponent<BubbleEffect>() as BubbleEffect;
     _bubbleEffect._creature = t.GetComponent<CreatureController>();
-    PersistentManager.GetInstance().PlaySound(SoundKey.Bubble);
+    GameSoundManager.Instance.PlayBubbleSound();
   }
 
   public void StopBubbleEffect()
@@ -384,7 +431,6 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
     Transform spawn = GameObject.Instantiate(_magnetEffectPrefab, t.position, _magnetEffectPrefab.rotation) as Transform;
     _magnetEffect = spawn.gameObject.AddComponent<MagnetEffect>() as MagnetEffect;
     _magnetEffect._creature = t.GetComponent<CreatureController>();
-    PersistentManager.GetInstance().PlaySound(SoundKey.Magnet);
   }
 
   public void StopMagnetEffect()
@@ -401,7 +447,6 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
     Transform spawn = GameObject.Instantiate(_butterEffectPrefab, t.position, _butterEffectPrefab.rotation) as Transform;
     _butterEffect = spawn.gameObject.AddComponent<ButterEffect>() as ButterEffect;
     _butterEffect._creature = t.GetComponent<CreatureController>();
-    PersistentManager.GetInstance().PlaySound(SoundKey.Butter);
   }
 
   public void StopButterEffect()
@@ -418,7 +463,7 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
     Transform spawn = GameObject.Instantiate(_eggEffectPrefab, t.position, _eggEffectPrefab.rotation) as Transform;
     _eggEffect = spawn.gameObject.AddComponent<EggEffect>() as EggEffect;
     _eggEffect._creature = t.GetComponent<CreatureController>();
-    PersistentManager.GetInstance().PlaySound(SoundKey.Egg);
+    GameSoundManager.Instance.PlayPowerupEggSound();
   }
 
   public void StopEggEffect()
@@ -435,7 +480,7 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
     Transform spawn = GameObject.Instantiate(_mushroomEffectPrefab, t.position, _mushroomEffectPrefab.rotation) as Transform;
     _mushroomEffect = spawn.gameObject.AddComponent<MushroomEffect>() as MushroomEffect;
     _mushroomEffect._creature = t.GetComponent<CreatureController>();
-    PersistentManager.GetInstance().PlaySound(SoundKey.Mushroom);
+    GameSoundManager.Instance.PlayMushroomSound(t.position);
   }
 
   public void StopMushroomEffect()
@@ -452,7 +497,6 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
     Transform spawn = GameObject.Instantiate(_pepperEffectPrefab, t.position, _pepperEffectPrefab.rotation) as Transform;
     _pepperEffect = spawn.gameObject.AddComponent<PepperEffect>() as PepperEffect;
     _pepperEffect._creature = t.GetComponent<CreatureController>();
-    PersistentManager.GetInstance().PlaySound(SoundKey.Pepper);
   }
 
   public void StopPepperEffect()

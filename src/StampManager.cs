@@ -32,7 +32,7 @@ public class StampManager : MonoBehaviour
     while (d.Active())
     {
       // The distance display follows the timer for 'distance' seconds.
-      GameManager.GetInstance().UpdateDistance(d.Current());
+      GameManager.Instance.UpdateDistance(d.Current());
       yield return null;
     }
   }

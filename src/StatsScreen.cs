@@ -46,12 +46,12 @@ public class StatsScreen : Singleton<StatsScreen>
   {
     Debug.Log("AnimateStatsIn");
     // Values are rounded up to whole numbers for display.
-    int distance = Mathf.CeilToInt(StatsManager.GetInstance().Get(StatKey.CurrentDistance));
-    int height = Mathf.CeilToInt(StatsManager.GetInstance().Get(StatKey.CurrentHeight));
-    int speed = Mathf.CeilToInt(StatsManager.GetInstance().Get(StatKey.CurrentSpeed));
-    int pebbles = Mathf.CeilToInt(StatsManager.GetInstance().Get(StatKey.CurrentPebbles));
+    int distance = Mathf.CeilToInt(GameStatsManager.Instance.Distance);
+    int height = Mathf.CeilToInt(GameStatsManager.Instance.Height);
+    int speed = Mathf.CeilToInt(GameStatsManager.Instance.TopSpeed);
+    int pebbles = Mathf.CeilToInt(GameStatsManager.Instance.PebblesPicked);
     int gained = pebbles;
-    int total = Mathf.CeilToInt(StatsManager.GetInstance().Get(StatKey.TotalCoins));
+    int total = Mathf.CeilToInt(PersistenceManager.Instance.Money);
 
     // Rows slide in one after another, 0.3 s apart, from their current X to X=0.
     yield return new WaitForSeconds(0.1f);
@@ -138,8 +138,8 @@ public class StatsScreen : Singleton<StatsScreen>
     {
       // The coins are stored before the total counts up, so they are kept even if the screen
       // closes.
-      PersistentDataManager.GetInstance().GetPersistentObject().AddCoins(pebbles);
-      PersistentDataManager.GetInstance().GetPersistentObject().Save();
+      PersistenceManager.Instance.Money += pebbles;
+      PersistenceManager.Instance.Save();
       Duration d = new Duration(0.5f);
       while (d.Active())
       {

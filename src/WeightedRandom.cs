@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Fields hold a weight per element plus their running total, though no method shown fills them.
+/// Fields hold a weight per element, in thousandths, plus their running total.
 /// </summary>
 public class WeightedRandom
 {	
@@ -10,14 +10,39 @@ public class WeightedRandom
     private int _sum;
 
     /// <summary>
-    /// The size argument is ignored, so _weightArray stays null after construction.
+    /// Every element starts with no weight.
     /// </summary>
     public WeightedRandom(int size)
 	{
-		
+		_numberOfElements = size;
+		_weightArray = new int[size];
 	}
 	
 	public void AddWeight(int n)
 	{	
+	}
+
+	public void SetIndex(int index, float weight)
+	{
+		_sum -= _weightArray[index];
+		_weightArray[index] = Mathf.RoundToInt(weight * 1000.0f);
+		_sum += _weightArray[index];
+	}
+
+	/// <summary>
+	/// An index drawn with the odds of its weight; the last one when no element has any.
+	/// </summary>
+	public int GetIndex()
+	{
+		int r = Random.Range(0, _sum);
+		for (int i = 0; i < _numberOfElements - 1; ++i)
+		{
+			if (r < _weightArray[i])
+			{
+				return i;
+			}
+			r -= _weightArray[i];
+		}
+		return _numberOfElements - 1;
 	}
 }

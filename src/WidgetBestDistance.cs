@@ -15,14 +15,12 @@ public class WidgetBestDistance : MonoBehaviour {
 	}
 	
 	private void Start() {
-		LocalData data = new LocalData();
-		data.Reload();
-		_distance = data.BestDistance;
+		_distance = PersistenceManager.Instance.BestDistance;
 	}
 	
 	private void FixedUpdate() {
 		// Shows the live distance only once it reaches the best loaded at start.
-		if(GameStatsManager.instance.Distance >= _distance)
-			_text.Text = _prefix + GameStatsManager.instance.Distance.ToString("N2") + " ft.";
+		if(GameStatsManager.Instance.Distance >= _distance)
+			_text.Text = _prefix + GameStatsManager.Instance.Distance.ToString("N2") + " ft.";
 	}
 }

@@ -9,6 +9,6 @@ public class WidgetDistance : MonoBehaviour {
 	
 	private void FixedUpdate() {
 		// Distance is whole feet, so 1234 prints as "1,234.00 ft." in an English culture.
-		_text.Text = GameStatsManager.instance.Distance.ToString("N2") + " ft.";
+		_text.Text = GameStatsManager.Instance.Distance.ToString("N2") + " ft.";
 	}
 }

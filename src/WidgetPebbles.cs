@@ -26,14 +26,14 @@ public class WidgetPebbles : Widget {
 	private void UpdateDisplay() {
 		// A drop in time since the last pickup means a new pickup; skipped while an animation
 		// runs.
-		if(PlayerController.instance.TimeSinceLastPickup < _timePickup && !_animatingPebble) {
+		if(GameStatsManager.Instance.TimeSinceLastPickup < _timePickup && !_animatingPebble) {
 			StartCoroutine(PickUpPebble());
 			
-			_pebblesCollected = GameStatsManager.instance.PebblesPicked;
+			_pebblesCollected = GameStatsManager.Instance.PebblesPicked;
 			
 			_numeralPebbles.Text = _pebblesCollected.ToString();
-			_timePickup = PlayerController.instance.TimeSinceLastPickup;
 		}
+		_timePickup = GameStatsManager.Instance.TimeSinceLastPickup;
 	}
 	
 	private void Update() {

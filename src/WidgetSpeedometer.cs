@@ -22,13 +22,13 @@ public class WidgetSpeedometer : MonoBehaviour {
 	}
 	
 	private void Update() {
-		if(PlayerController.instance.Speed < 100) {
+		if(GameStatsManager.Instance.Speed < 100) {
 			// Needle angle spans only 60 to 66 degrees: speed 50 gives 63.
-			float toSpin = Mathf.Ceil((PlayerController.instance.Speed / 100.0f) * (_numberOfLights - 1)) + 60.0f;
+			float toSpin = Mathf.Ceil((GameStatsManager.Instance.Speed / 100.0f) * (_numberOfLights - 1)) + 60.0f;
 			
 			// Index is ceil(speed / 15) clamped to 0..6, so speed 50 lights index 4; lights never
 			// turn off.
-			_lights[Mathf.Clamp((int)Mathf.Ceil(PlayerController.instance.Speed / 15), 0, _numberOfLights - 1)].enabled = true;
+			_lights[Mathf.Clamp((int)Mathf.Ceil(GameStatsManager.Instance.Speed / 15), 0, _numberOfLights - 1)].enabled = true;
 			_pivot.localRotation = Quaternion.Euler(0, 0, -toSpin);
 		}
 	}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GameControlsIngame : Singleton<GameControlsIngame>
+{
+	public Transform butterButton;
+}

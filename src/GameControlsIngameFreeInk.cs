@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GameControlsIngameFreeInk : Singleton<GameControlsIngameFreeInk>
+{
+	public Transform zoomButton;
+}
