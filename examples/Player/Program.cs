@@ -57,14 +57,14 @@ public static class Program
     return go != null ? (object)go : word;
   }
 
-  /// <summary>An object by its path from its root (Shop/ItemPanel/ItemName) or by its name,
-  /// inactive ones too.</summary>
+  /// <summary>An object by its name or by a path from it (Shop/ItemPanel/ItemName), inactive
+  /// ones too.</summary>
   public static GameObject TryFind(string name)
   {
     string[] parts = name.Split(new char[] { '/' }, 2);
     foreach (GameObject go in Engine.Objects)
     {
-      if (parts.Length > 1 && go.name == parts[0] && go.transform.parent == null)
+      if (parts.Length > 1 && go.name == parts[0])
       {
         Transform t = go.transform.Find(parts[1]);
         if (t != null) return t.gameObject;

@@ -146,7 +146,10 @@ namespace UnityEngine
     internal static object Invoke(object target, MethodInfo m, object value)
     {
       ParameterInfo[] ps = m.GetParameters();
-      if (ps.Length == 1 && value is IConvertible && ps[0].ParameterType.IsPrimitive) value = Convert.ChangeType(value, ps[0].ParameterType);
+      Type type = ps.Length == 1 ? ps[0].ParameterType : null;
+      if (type != null && type.IsEnum && value is string) value = Enum.Parse(type, (string)value);
+      else if (type != null && type.IsEnum && value is IConvertible) value = Enum.ToObject(type, Convert.ToInt32(value));
+      else if (type != null && type.IsPrimitive && value is IConvertible) value = Convert.ChangeType(value, type);
       if (ps.Length == 1 && value is GameObject && typeof(Component).IsAssignableFrom(ps[0].ParameterType)) value = ((GameObject)value).GetComponent(ps[0].ParameterType);
       try
       {
