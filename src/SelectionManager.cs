@@ -35,6 +35,7 @@ public class SelectionManager : Singleton<SelectionManager>
 
   public void SetCurrentCharacter(GameCharacter character)
   {
+    _selectionCharacter.SetCurrentCharacter(character);
     // Runs as a coroutine because loading the character model takes several frames.
     StartCoroutine(_setCurrentCharacter(character));
   }

@@ -46,7 +46,7 @@ public class ShopButtonItem : Button
     // them does not break the loop.
     foreach (Transform t in _mark)
     {
-      Destroy(t.gameObject);
+      if (t.name != "Mark") Destroy(t.gameObject);
     }
   }
 }

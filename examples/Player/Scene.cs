@@ -340,7 +340,7 @@ public static class Scene
     GameObject speedometer = Obj("speedometer", Add<WidgetSpeedometer>("WidgetSpeedometer", widgets).transform);
     for (int i = 0; i < 7; i++) Look(Obj("_light_" + i, speedometer.transform));
     Obj("_pivot", speedometer.transform);
-    Label("Label", Add<ShopLabelMoney>("ShopLabelMoney", widgets).transform);
+    Label("Label", Add<ShopLabelMoney>("ShopLabelMoney", widgets).transform, "0");
   }
 
   static void Stats()
