@@ -80,5 +80,9 @@ public class ActorController : RecyclableObjectController
 
 	private void FixedUpdate()
 	{
+		if (transform.IsBehind(GameManager.Instance._camera.transform, 20.0f))
+		{
+			Freeze();
+		}
 	}
 }

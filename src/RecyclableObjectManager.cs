@@ -83,8 +83,7 @@ public partial class RecyclableObjectManager : MonoBehaviour
 
   public void NotifySpawn(RecyclableObjectController instance)
   {
-    // The pool is picked by the index of the instance's prefab in _prefabs.
-    _pools[System.Array.IndexOf(_prefabs, instance._template._prefab)].Set(0, instance);
+    // The instance left its pool when PoolInstantiate popped it.
   }
 
   public void NotifyFreeze(RecyclableObjectController instance)
@@ -93,17 +92,13 @@ public partial class RecyclableObjectManager : MonoBehaviour
   }
 
   /// <summary>
-  /// Picks a prefab by weight, takes a frozen copy of it from its pool (an entry still out is passed
-  /// over) or makes a new copy, and spawns it here.
+  /// Picks a prefab by weight, takes a frozen copy of it from its pool or makes a new copy, and
+  /// spawns it here.
   /// </summary>
   protected GameObject PoolInstantiate()
   {
     int i = _weightedRandomIndex.GetIndex();
     RecyclableObjectController controller = (RecyclableObjectController)_pools[i].Pop();
-    while (controller != null && controller.gameObject.activeSelf)
-    {
-      controller = (RecyclableObjectController)_pools[i].Pop();
-    }
 
     if (controller == null)
     {
