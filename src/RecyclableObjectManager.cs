@@ -51,9 +51,8 @@ public partial class RecyclableObjectManager : MonoBehaviour
         controller._template = _templates[i];
         // Init must come before Freeze, because Freeze reports to the manager that Init sets.
         controller.Init(this);
+        // Freeze puts it in its pool.
         controller.Freeze();
-
-        _pools[i].Push(controller);
       }
     }
 

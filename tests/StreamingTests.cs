@@ -11,15 +11,18 @@ public class StreamingTests : Play
   }
 
   /// <summary>Moves the game camera on by step, a frame each time; returns the x of every piece
-  /// seen out, by name (the spawners only move forward, so each x is one spawn).</summary>
+  /// seen out, by name (the spawners only move forward, so each x is one spawn). A piece stays
+  /// where it spawned while it is out.</summary>
   static Dictionary<string, SortedSet<float>> Advance(int step, int steps)
   {
     Dictionary<string, SortedSet<float>> spawns = new Dictionary<string, SortedSet<float>>();
     int x = (int)Find("GameCamera").transform.position.x;
     for (int i = 0; i < steps; i++)
     {
+      Dictionary<GameObject, Vector3> spawned = Pieces(true).ToDictionary(g => g, g => g.transform.position);
       Command("move GameCamera " + (x += step) + " 8");
       Frames(1);
+      foreach (GameObject go in Pieces(true).Where(spawned.ContainsKey)) Assert.Equal(spawned[go], go.transform.position);
       foreach (GameObject go in Pieces(true))
       {
         if (!spawns.ContainsKey(go.name)) spawns[go.name] = new SortedSet<float>();
