@@ -151,7 +151,7 @@ public class Line : MonoBehaviour
 			bounds.isTrigger = true;
 		}
 
-		LinePoint newPoint = new GameObject("LinePoint_" + ++_pointCount).AddComponent<LinePoint>();
+		LinePoint newPoint = new GameObject("LinePoint_" + _pointCount++).AddComponent<LinePoint>();
 		newPoint.transform.position = position;
 		// Lines sit at the origin, so a point placed correctly has a world position equal to its
 		// local one.
