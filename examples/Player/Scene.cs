@@ -89,6 +89,15 @@ public static class Scene
     return Prefab(go);
   }
 
+  /// <summary>A line explosion: it emits from its root (GameObject.particleEmitter).</summary>
+  static Transform Burst(string name)
+  {
+    GameObject go = Obj(name);
+    Add<ParticleEmitter>(go);
+    Add<ParticleRenderer>(go).sharedMaterial = Blank;
+    return Prefab(go);
+  }
+
   static AnimationClip Clip(string name, float length) { return new AnimationClip { name = name, length = length }; }
 
   static readonly AnimationClip[] PlantClips = {
@@ -154,8 +163,8 @@ public static class Scene
     fx._pickupJellyBeanFX = new Transform[] { Emitter("pickupJellyBean1"), Emitter("pickupJellyBean2"), Emitter("pickupJellyBean3") };
 
     LineExplosionManager explosions = Add<LineExplosionManager>("LineExplosionManager");
-    explosions._lineExplosionFX1 = Emitter("lineExplosion1");
-    explosions._lineExplosionFX2 = Emitter("lineExplosion2");
+    explosions._lineExplosionFX1 = Burst("lineExplosion1");
+    explosions._lineExplosionFX2 = Burst("lineExplosion2");
 
     FuckYeahManager words = Add<FuckYeahManager>("FuckYeahManager", null, 0, 12, -1);
     string[] names = Enum.GetNames(typeof(FuckYeah));
