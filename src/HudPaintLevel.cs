@@ -103,6 +103,7 @@ public class HudPaintLevel : Singleton<HudPaintLevel> {
             if (duration <= 0) {
                 Time.timeScale = oldTimeScale;
                 CrosshairManager.Instance.StoppedHoveringTime();
+                LineDrawingManager.Instance.RegularInk();
                 yield break;
             }
         }

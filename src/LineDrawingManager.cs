@@ -27,6 +27,7 @@ internal class LineDrawingManager : Singleton<LineDrawingManager>
 	protected override void Init()
 	{
 		_paintLevel = 1f;
+		LineMaterial = _lineMaterial;
 	}
 
 	private void StartLine(Vector3 position)
@@ -171,7 +172,7 @@ internal class LineDrawingManager : Singleton<LineDrawingManager>
 	{
 		if(Instance._lineMaterial == _lineFreeInkMaterial)
 		{
-			Instance._lineMaterial = Instance._lineFreeInkMaterial;
+			Instance._lineMaterial = LineMaterial;
 		}
 		_freezeTime = false;
 	}

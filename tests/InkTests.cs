@@ -127,6 +127,10 @@ public class InkTests : Play
         Assert.Equal(0, Time.timeScale);
         Frames(10);
         Assert.Equal(1, Time.timeScale);
+        // The regular ink is back: drawing works again.
+        int lines = Engine.Objects.Count(g => g.GetComponent<Line>() != null);
+        Command("press 12 12"); Frames(3); Command("release"); Frames(1);
+        Assert.True(Engine.Objects.Count(g => g.GetComponent<Line>() != null) > lines);
       }
       else Assert.True(Find(kind + "EffectPrefab(Clone)").transform.position == caveman.position);
     }
