@@ -24,7 +24,7 @@ internal partial class Duration
   /// </summary>
   public float Lerp()
   {
-    return _duration > 0.0f ? Mathf.Clamp01((Time.time - _timeStart) / _duration) : 1.0f;
+    return Mathf.Clamp01((Time.time - _timeStart) / _duration);
   }
 
   /// <summary>

@@ -103,8 +103,7 @@ namespace UnityEngine
 
   public class MeshFilter : Component
   {
-    public Mesh sharedMesh;
-    public Mesh mesh { get { return sharedMesh; } set { sharedMesh = value; } }
+    public Mesh mesh;
   }
 
   public class Camera : Behaviour
@@ -143,7 +142,6 @@ namespace UnityEngine
   {
     public bool enabled = true;
     public bool isTrigger;
-    public PhysicMaterial material;
     public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
   }
 
@@ -160,7 +158,6 @@ namespace UnityEngine
     public float drag;
     public float angularDrag = 0.05f;
     public bool freezeRotation;
-    public bool isKinematic;
     public Vector3 velocity;
   }
 
@@ -289,7 +286,6 @@ namespace UnityEngine
     public AnimationClip clip;
     public bool enabled;
     public float time;
-    public float speed = 1;
     public string name;
   }
 
@@ -299,8 +295,6 @@ namespace UnityEngine
     public AnimationClip clip;
     public List<AnimationClip> clips = new List<AnimationClip>();
     [NonSerialized] private Dictionary<string, AnimationState> _states;
-
-    public void AddClip(AnimationClip clip, string newName) { clip.name = newName; clips.Add(clip); }
 
     public AnimationState this[string name]
     {
@@ -352,7 +346,7 @@ namespace UnityEngine
         AnimationState s = this[c.name];
         if (!s.enabled) continue;
         float from = s.time;
-        s.time += deltaTime * s.speed;
+        s.time += deltaTime;
         Fire(s, from, s.time);
         if (s.time >= c.length) { s.enabled = false; s.time = c.length; }
       }
@@ -365,7 +359,6 @@ namespace UnityEngine
   {
     public AudioClip clip;
     public bool loop;
-    public float volume = 1;
     [NonSerialized] public bool isPlaying;
 
     public void Play() { isPlaying = true; }

@@ -44,14 +44,6 @@ namespace UnityEngine
       return clone;
     }
 
-    public static Object FindObjectOfType(Type type)
-    {
-      foreach (GameObject go in Engine.Live())
-        if (go.activeInHierarchy)
-          foreach (Component c in go._components)
-            if (type.IsInstanceOfType(c) && c) return c;
-      return null;
-    }
   }
 
   public sealed class GameObject : Object
@@ -305,8 +297,6 @@ namespace UnityEngine
     public Vector3 localPosition { get { return _localPosition; } set { _localPosition = value; } }
     public Quaternion localRotation { get { return _localRotation; } set { _localRotation = value; } }
     public Vector3 localScale { get { return _localScale; } set { _localScale = value; } }
-    public Vector3 localEulerAngles { get { return _localRotation.eulerAngles; } set { _localRotation = Quaternion.Euler(value.x, value.y, value.z); } }
-    public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value.x, value.y, value.z); } }
 
     public Vector3 position
     {
