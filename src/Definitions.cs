@@ -16,26 +16,22 @@ public enum FakeTouchPhase
 }
 
 #if UNITY_IPHONE || UNITY_ANDROID || UNITY_WP8
-public struct FakeTouch {
-	public Vector3 Position;
-	public FakeTouchPhase Phase;
-	public float Area;
-
+public partial struct FakeTouch {
 	public FakeTouch(Touch touch) : this(touch.position, (FakeTouchPhase)touch.phase) {}
-
-	public FakeTouch(Vector3 position, FakeTouchPhase phase) {
-		Position = position;
-		Phase = phase;
-		Area = 0;
-	}
 };
 #else
-public struct FakeTouch {
+public partial struct FakeTouch {
+	public FakeTouch(Touch touch) : this(touch.position, (FakeTouchPhase)touch.phase) {}
+};
+#endif
+
+/// <summary>
+/// A touch as the input manager reads it, from the device or from the mouse.
+/// </summary>
+public partial struct FakeTouch {
 	public Vector3 Position;
 	public FakeTouchPhase Phase;
 	public float Area;
-
-	public FakeTouch(Touch touch) : this(touch.position, (FakeTouchPhase)touch.phase) {}
 
 	public FakeTouch(Vector3 position, FakeTouchPhase phase) {
 		Position = position;
@@ -43,7 +39,6 @@ public struct FakeTouch {
 		Area = 0;
 	}
 };
-#endif
 
 #if UNITY_IPHONE || UNITY_ANDROID || UNITY_WP8
 public struct NotificationFakeTouch {
