@@ -9,6 +9,7 @@ public class ShopButtonItem : Button
     base.Init();
     // Every subclass button needs a MarkContainer child; LateUpdate uses it every frame.
     _mark = transform.Find("MarkContainer");
+    SyncState();
   }
 
   public virtual void SyncState()

@@ -26,10 +26,11 @@ public class ShopTests : Play
     Frames(1);
     Assert.Equal("100", Text("WidgetCamera/ShopLabelMoney/Label"));
 
-    // BuyItem saved: coins and ownership come back after a restart.
+    // BuyItem saved: coins, ownership and the check come back after a restart.
     Restart();
     Assert.Equal(100, PersistenceManager.Instance.Money);
     Assert.True(ShopItemCreature.spike.IsUnlocked());
+    Find("Shop/Creatures/spike/MarkContainer/GreenCheck(Clone)");
   }
 
   [Fact]
@@ -55,6 +56,9 @@ public class ShopTests : Play
   public void TooFewCoinsChangeNothingAndTheButtonShowsTheRedCross()
   {
     PersistenceManager.Instance.Money = 999;
+    PlayerPrefs.Save();
+    Restart();
+    Find("Shop/Creatures/elFuego/MarkContainer/RedCross(Clone)");
     Command("tap Shop/Creatures/elFuego");
     Assert.False(Shown("Shop/ItemPanel/BuyButton"));
     Assert.True(Shown("Shop/ItemPanel/WatchButton"));
@@ -62,8 +66,6 @@ public class ShopTests : Play
     Command("send Shop BuyItem");
     Assert.Equal(999, PersistenceManager.Instance.Money);
     Assert.False(ShopItemCreature.elFuego.IsUnlocked());
-    Command("send Shop/Creatures/elFuego SyncState");
-    Find("Shop/Creatures/elFuego/MarkContainer/RedCross(Clone)");
 
     // Bought later: the cross gives way to the check.
     PersistenceManager.Instance.Money = 1000;
@@ -100,6 +102,9 @@ public class ShopTests : Play
     Command("tap Shop/Powerups/clock");
     Assert.Equal("2", Text("Shop/Powerups/clock/Level"));
     Assert.Equal(0, PersistenceManager.Instance.Money);
+    PlayerPrefs.Save();
+    Restart();
+    Assert.Equal("2", Text("Shop/Powerups/clock/Level"));
   }
 
   [Fact]
