@@ -30,10 +30,11 @@ public class WeightedRandom
 	}
 
 	/// <summary>
-	/// An index drawn with the odds of its weight; the last one when no element has any.
+	/// An index drawn with the odds of its weight; any index, evenly, when no element has any.
 	/// </summary>
 	public int GetIndex()
 	{
+		if (_sum == 0) return Random.Range(0, _numberOfElements);
 		int r = Random.Range(0, _sum);
 		for (int i = 0; i < _numberOfElements - 1; ++i)
 		{

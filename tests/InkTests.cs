@@ -115,11 +115,11 @@ public class InkTests : Play
       taken[kind] = piece.gameObject;
       if (kind == ShopItemPowerup.egg)
       {
-        Assert.Equal(System.Math.Min(1, ink + 0.25f), Ink(), 2);
+        Assert.Equal(System.Math.Min(1, ink + 0.25f), Ink(), 0.002); // and two steps of refill
         full |= Ink() == 1;
         Assert.Equal(full, Find("GameManager/EggEffect").activeSelf);
       }
-      else if (again) continue;
+      else if (again) { Frames(105); continue; } // a clock taken again freezes time again
       else if (kind == ShopItemPowerup.clock)
       {
         Assert.Equal(0, Time.timeScale);

@@ -40,15 +40,15 @@ public class StreamingTests : Play
     Command("move GameCamera 13 8");
     Frames(1);
     Assert.Equal(new Vector3(53, 0, 0), Find("Ground(Clone)").transform.position);
-    foreach (string name in new[] { "Bush(Clone)", "PebbleBunch(Clone)", "BreakableRock(Clone)" })
-      Assert.Equal(new Vector3(53, 3, 0), Find(name).transform.position);
+    foreach (System.Type type in new[] { typeof(PropsController), typeof(PebbleBunchController), typeof(ActorController) })
+      Assert.Equal(new Vector3(53, 3, 0), Pieces(true).Single(g => g.GetComponent(type) != null).transform.position);
     Assert.Equal(new Vector3(53, 6, 0), Pieces(true).Single(g => g.name.StartsWith("Powerup_")).transform.position);
 
     Advance(13, 29);
     // Camera at 390: every piece 20 behind it is back in its pool, and the first copies (made
     // for the pools at the start) came out again further on.
     Assert.DoesNotContain(Pieces(true), g => g.transform.position.x < 370);
-    foreach (string name in new[] { "Ground(Clone)", "Bush(Clone)", "PebbleBunch(Clone)", "BreakableRock(Clone)" })
+    foreach (string name in new[] { "Ground(Clone)", "PebbleBunch(Clone)" })
       Assert.True(Find(name).transform.position.x > 53, name);
   }
 
@@ -63,8 +63,13 @@ public class StreamingTests : Play
     Assert.Equal(thirty, spawns["PebbleBunch(Clone)"]);
     Assert.Equal(thirty, new SortedSet<float>(spawns.Where(p => p.Key.StartsWith("Powerup_")).SelectMany(p => p.Value)));
     // Props 10 +- 2 apart, actors 24 to 72: over 301 units.
-    Assert.InRange(spawns["Bush(Clone)"].Count, 301 / 12, 301 / 8 + 1);
-    Assert.InRange(spawns["BreakableRock(Clone)"].Count, 301 / 72, 301 / 24 + 1);
+    Assert.InRange(Count(spawns, "Tree", "Bush"), 301 / 12, 301 / 8 + 1);
+    Assert.InRange(Count(spawns, "Mushroom", "Viper", "BreakableRock"), 301 / 72, 301 / 24 + 1);
+  }
+
+  static int Count(Dictionary<string, SortedSet<float>> spawns, params string[] names)
+  {
+    return names.Sum(n => spawns.ContainsKey(n + "(Clone)") ? spawns[n + "(Clone)"].Count : 0);
   }
 
   [Fact]
@@ -94,9 +99,16 @@ public class StreamingTests : Play
     weights.SetIndex(0, 0);
     for (int i = 0; i < 100; i++) Assert.Equal(1, weights.GetIndex());
 
-    // The props weigh 0 each, so the last one always comes; the five power-ups weigh 4 each.
+    // With no weight at all, every index comes evenly.
+    weights = new WeightedRandom(3);
+    picks = new int[3];
+    for (int i = 0; i < 3000; i++) picks[weights.GetIndex()]++;
+    Assert.All(picks, n => Assert.InRange(n, 850, 1150));
+
+    // The props and actors weigh 0 each, so each of them comes; the five power-ups weigh 4 each.
     Dictionary<string, SortedSet<float>> spawns = Advance(10, 100);
-    Assert.False(spawns.ContainsKey("Tree(Clone)"));
+    foreach (string name in new[] { "Tree", "Bush", "Mushroom", "Viper", "BreakableRock" })
+      Assert.Contains(name + "(Clone)", spawns.Keys);
     Assert.Equal(5, spawns.Keys.Count(k => k.StartsWith("Powerup_")));
   }
 }
