@@ -24,10 +24,10 @@ public class WidgetPebbles : Widget {
 	}
 	
 	private void UpdateDisplay() {
-		// A drop in time since the last pickup means a new pickup; skipped while an animation
-		// runs.
-		if(GameStatsManager.Instance.TimeSinceLastPickup < _timePickup && !_animatingPebble) {
-			StartCoroutine(PickUpPebble());
+		// A drop in time since the last pickup means a new pickup; its animation is skipped while
+		// another runs.
+		if(GameStatsManager.Instance.TimeSinceLastPickup < _timePickup) {
+			if(!_animatingPebble) StartCoroutine(PickUpPebble());
 			
 			_pebblesCollected = GameStatsManager.Instance.PebblesPicked;
 			

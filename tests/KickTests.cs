@@ -64,7 +64,7 @@ public class KickTests : Play
     Command("send GameStatsManager PickPebble");
     Frames(5);
     Assert.Equal("1", Text("WidgetPebbles/pebbles"));
-    Frames(100);
+    Frames(20); // while the first pickup's animation runs
     Command("send GameStatsManager PickPebble");
     Frames(5);
     Assert.Equal("2", Text("WidgetPebbles/pebbles"));
