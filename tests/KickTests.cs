@@ -40,6 +40,7 @@ public class KickTests : Play
     Assert.Equal(Quaternion.identity, Find("HUD_clock_01").transform.localRotation);
     Assert.Equal(Vector3.one, Find("HUD_clock_01").transform.localScale);
     Assert.False(Find("HUD_clock_01/Pie1").activeSelf);
+    Command("tap StartButton"); // the hidden clock gets no message
 
     Command("send HudPaintLevel BlinkRed");
     Frames(10);

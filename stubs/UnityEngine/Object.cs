@@ -127,9 +127,10 @@ namespace UnityEngine
     public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
 
     /// <summary>Calls the method on every component of this object that has it (the stand-in's own
-    /// components too), with the value when the method takes one.</summary>
+    /// components too), with the value when the method takes one; an inactive object gets none.</summary>
     public void SendMessage(string methodName, object value, SendMessageOptions options)
     {
+      if (!activeInHierarchy) return;
       bool received = false;
       foreach (Component c in _components.ToArray())
       {
