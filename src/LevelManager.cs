@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The running level: how far the game camera scrolled this physics step and in all, the power-ups
+/// The running level: how far the game camera scrolled this physics step, the power-ups
 /// taken, and the kicker of each character (_kickers is indexed by GameCharacter).
 /// </summary>
 public class LevelManager : Singleton<LevelManager>
@@ -9,12 +9,9 @@ public class LevelManager : Singleton<LevelManager>
 	public Transform[] _kickers;
 
 	private static float _delta = 0f;
-	private static float _distance = 0f;
 	private float _lastX;
 
 	public static float GetDelta { get { return _delta; } }
-
-	public static float GetDistance { get { return _distance; } }
 
 	/// <summary>
 	/// Scroll speed in units per second.
@@ -32,7 +29,6 @@ public class LevelManager : Singleton<LevelManager>
 	protected override void Init()
 	{
 		_delta = 0f;
-		_distance = 0f;
 	}
 
 	private void Start()
@@ -48,7 +44,6 @@ public class LevelManager : Singleton<LevelManager>
 		float x = GameManager.Instance._camera.transform.position.x;
 		_delta = x - _lastX;
 		_lastX = x;
-		_distance += _delta;
 	}
 
 	/// <summary>
