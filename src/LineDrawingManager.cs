@@ -185,7 +185,7 @@ internal class LineDrawingManager : Singleton<LineDrawingManager>
 		if(PersistenceManager.Instance.Character == GameCharacter.caveman)
 		{
 			InputManager input = InputManager.Instance;
-			if(input.releasing || (_paintLevel <= .01f))
+			if(input.releasing || (_paintLevel <= .01f && input.pressing))
 			{
 				EndLine();
 			}

@@ -18,6 +18,8 @@ internal class LineExplosionManager : Singleton<LineExplosionManager>
 		// The templates are instantiated once and then copied 16 times.
 		GameObject emitterInstance1 = GameObject.Instantiate(_lineExplosionFX1.gameObject) as GameObject;
 		GameObject emitterInstance2 = GameObject.Instantiate(_lineExplosionFX2.gameObject) as GameObject;
+		emitterInstance1.SetActive(false);
+		emitterInstance2.SetActive(false);
 		_emitters1 = new ParticleEmitter[_numberOfEmitters];
 		_emitters2 = new ParticleEmitter[_numberOfEmitters];
 		for(int i = 0; i < _numberOfEmitters; ++i)

@@ -36,7 +36,7 @@ public class InkTests : Play
   }
 
   [Fact]
-  public void EmptyInkEndsTheStrokeAndBlocksDrawingUntilAnEggRefillsIt()
+  public void EmptyInkEndsTheStrokeAndBlocksDrawingUntilItRefills()
   {
     Command("press 0 8"); Frames(480); // on the caveman: ink drains, no point is laid
     Assert.Empty(Lines());
@@ -51,8 +51,10 @@ public class InkTests : Play
 
     Command("release"); Frames(2);
     float empty = Gauge();
+    Frames(10); // released: the empty tank refills
+    Assert.Equal(empty + 10 * 0.0004f, Gauge(), 4);
     Command("send LineDrawingManager OnEggCollected 6");
-    Assert.Equal(empty + 0.25f, Gauge(), 4);
+    Assert.Equal(empty + 10 * 0.0004f + 0.25f, Gauge(), 4);
     Command("press 16 12"); Frames(3);
     Assert.Equal(2, Lines().Length);
   }
@@ -128,6 +130,7 @@ public class InkTests : Play
         Frames(10);
         Assert.Equal(1, Time.timeScale);
         // The regular ink is back: drawing works again.
+        Assert.NotSame(LineDrawingManager.Instance._lineFreeInkMaterial, LineDrawingManager.Instance._lineMaterial);
         int lines = Engine.Objects.Count(g => g.GetComponent<Line>() != null);
         Command("press 12 12"); Frames(3); Command("release"); Frames(1);
         Assert.True(Engine.Objects.Count(g => g.GetComponent<Line>() != null) > lines);
