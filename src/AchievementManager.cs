@@ -128,6 +128,6 @@ public class AchievementManager : Singleton<AchievementManager> {
 	public void MaybeAchieveUpgradeMaster() {
 	}
 
-	public void MaybeMaybeAchieveShopKeeper() {
+	public void MaybeAchieveShopKeeper() {
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class FadeInManager : Singleton<FadeInManager>
 {
-  private bool _broken = false;
+  private bool _fadedOut = false;
 
   protected override void Init()
   {
@@ -11,7 +11,7 @@ public class FadeInManager : Singleton<FadeInManager>
 
   public void FadeIn(float duration)
   {
-    _broken = false;
+    _fadedOut = false;
     // Child 0 is the fader used here; child 1 is hidden during the fade.
     transform.GetChild(0).gameObject.SetActive(true);
     transform.GetChild(1).gameObject.SetActive(false);
@@ -20,7 +20,7 @@ public class FadeInManager : Singleton<FadeInManager>
 
   public void FadeOut(float duration)
   {
-    _broken = true;
+    _fadedOut = true;
     transform.GetChild(1).gameObject.SetActive(false);
     transform.GetChild(0).gameObject.SetActive(true);
     // Child 0 also needs a FadeOut component for this call.

@@ -34,8 +34,8 @@ public class Line : MonoBehaviour
 	{
 		// Converts the camera reference to a bool. With no camera, nothing is marked for
 		// destruction.
-		bool onScreen = _camera;
-		if(onScreen && _victim.transform.position.x < _camera.transform.position.x - _camera.xNear)
+		bool hasCamera = _camera;
+		if(hasCamera && _victim.transform.position.x < _camera.transform.position.x - _camera.xNear)
 		{
 			_destroySentinel = true;
 		}
@@ -91,7 +91,7 @@ public class Line : MonoBehaviour
 			float deltaX = 0f;
 			float deltaY = 0f;
 			int collisionsFound = 0;
-			int terrainHit = UnityExtended.BitMaskFromStringArray(WorldMaterialInfo.Simple);
+			int terrainMask = UnityExtended.BitMaskFromStringArray(WorldMaterialInfo.Simple);
 			while(nextPoint)
 			{
 				Vector3 nextPosition = nextPoint.transform.localPosition;
@@ -100,7 +100,7 @@ public class Line : MonoBehaviour
 				// The box is stretched between each pair of consecutive points. Each segment that
 				// overlaps terrain within radius 1 counts as a hit.
 				lineCollider.transform.localScale = new Vector3(deltaX / boundsCollider.size.x, deltaY / boundsCollider.size.y, 1f);
-				Collider[] hits = Physics.OverlapSphere(lineCollider.transform.position, 1f, terrainHit);
+				Collider[] hits = Physics.OverlapSphere(lineCollider.transform.position, 1f, terrainMask);
 				if(hits.Length > 0)
 				{
 					++collisionsFound;
@@ -145,10 +145,10 @@ public class Line : MonoBehaviour
 			go.transform.parent = transform;
 			go.transform.localPosition = Vector3.zero;
 			go.layer = this.gameObject.layer;
-			BoxCollider bounds = go.AddComponent<BoxCollider>();
-			vp_SelfCollisionResolver sc = go.AddComponent<vp_SelfCollisionResolver>();
-			sc.Setup();
-			bounds.isTrigger = true;
+			BoxCollider boundsCollider = go.AddComponent<BoxCollider>();
+			vp_SelfCollisionResolver selfCollider = go.AddComponent<vp_SelfCollisionResolver>();
+			selfCollider.Setup();
+			boundsCollider.isTrigger = true;
 		}
 
 		LinePoint newPoint = new GameObject("LinePoint_" + _pointCount++).AddComponent<LinePoint>();

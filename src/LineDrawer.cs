@@ -26,7 +26,7 @@ public class LineDrawer : MonoBehaviour
 		_line = GetComponent<Line>();
 	}
 
-	private void BuildPositionsList()
+	private void ScrollTextureOffset()
 	{
 		// The offset scales with deltaTime squared over 32. At 60 fps that is about 0.0000043 per
 		// frame.
@@ -35,7 +35,7 @@ public class LineDrawer : MonoBehaviour
 
 	public void Draw()
 	{
-		BuildPositionsList();
+		ScrollTextureOffset();
 	}
 
 	public void Update()

@@ -20,10 +20,10 @@ public class LocalizedMaterial : MonoBehaviour
 
 	private void Start()
 	{
-		StartCoroutine(UpdateText());
+		StartCoroutine(UpdateMaterial());
 		if(!_dynamicUpdate)
 		{
-			// Without dynamic update, the text is refreshed once and the behaviour is then
+			// Without dynamic update, the material is refreshed once and the behaviour is then
 			// disabled.
 			enabled = false;
 		}
@@ -31,10 +31,10 @@ public class LocalizedMaterial : MonoBehaviour
 
 	private void OnEnable()
 	{
-		StartCoroutine(UpdateText());
+		StartCoroutine(UpdateMaterial());
 	}
 
-	private IEnumerator UpdateText()
+	private IEnumerator UpdateMaterial()
 	{
 		_currentLanguage = LocalizationManager.Instance.CurrentLanguage;
 		renderer.sharedMaterial = _currentLanguage == Language.french ? _frenchMaterial : _englishMaterial;

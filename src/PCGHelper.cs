@@ -11,13 +11,13 @@ public class PCGHelper
 
     bool first = true;
 
-    foreach (float i in array)
+    foreach (float value in array)
     {
       if (!first)
       {
         builder.Append(", ");
       }
-      builder.Append(i);
+      builder.Append(value);
 
       first = false;
     }

@@ -88,10 +88,10 @@ public class Projectile : MonoBehaviour
 		body.freezeRotation = _freezeRotationBackup;
 	}
 
-	public void OnPickedUp(CreatureController thrower)
+	public void OnPickedUp(CreatureController picker)
 	{
 		_pickedUp = true;
-		_picker = thrower;
+		_picker = picker;
 		RemoveRigidbody();
 		EnableTouchTrigger(false);
 	}

@@ -70,7 +70,7 @@ public partial class RecyclableObjectManager : MonoBehaviour
       // Frequencies are normalised so the weights add up to 1; for example frequencies 3 and 4
       // give 3/7 and 4/7.
       float weight = 1.0f/(float)cnt;
-      _weightedRandomIndex.SetIndex(i, weight * _prefabs[i].GetComponent<RecyclableObjectController>().GetFrequency());
+      _weightedRandomIndex.SetWeight(i, weight * _prefabs[i].GetComponent<RecyclableObjectController>().GetFrequency());
     }
 
     _camera = GameManager.Instance._camera;

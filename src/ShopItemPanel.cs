@@ -139,17 +139,17 @@ public class ShopItemPanel : Singleton<ShopItemPanel>
     }
     else if (item is ShopItemCreatureSetting)
     {
-      ShopItemCreatureSetting world = (ShopItemCreatureSetting)item;
+      ShopItemCreatureSetting creature = (ShopItemCreatureSetting)item;
 
-      _itemName.Text = world.GetNativeName();
-      _currentLevelDescription.Text = world.GetNativeDescription();
+      _itemName.Text = creature.GetNativeName();
+      _currentLevelDescription.Text = creature.GetNativeDescription();
       _level.Hide(true);
       _cost.Hide(false);
       _coin.Hide(false);
       _nextLevelDescription.Hide(true);
 
-      _buyButton.Hide(!world.CanBeUnlocked());
-      _watchButton.Hide(world.CanBeUnlocked());
+      _buyButton.Hide(!creature.CanBeUnlocked());
+      _watchButton.Hide(creature.CanBeUnlocked());
 
       _hidden = false;
     }

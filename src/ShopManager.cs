@@ -43,6 +43,6 @@ public class ShopManager : Singleton<ShopManager>
 
   private void CheckAchievements()
   {
-    AchievementManager.Instance.MaybeMaybeAchieveShopKeeper();
+    AchievementManager.Instance.MaybeAchieveShopKeeper();
   }
 }

@@ -23,9 +23,9 @@ public class StampManager : MonoBehaviour
     // Always uses the second English mesh.
     mf.mesh = _englishMesh[1];
 
-    float l = 1.0f - new Duration(anim).Lerp();
+    float scale = 1.0f - new Duration(anim).Lerp();
     iTween.MoveFrom(gameObject, iTween.Hash("y", 10.0f, "time", 0.4f));
-    iTween.ScaleTo(gameObject, iTween.Hash("scale", new Vector3(l, l, l), "time", animTime));
+    iTween.ScaleTo(gameObject, iTween.Hash("scale", new Vector3(scale, scale, scale), "time", animTime));
 
     d = new Duration(distance);
 

@@ -22,7 +22,7 @@ public class WeightedRandom
 	{	
 	}
 
-	public void SetIndex(int index, float weight)
+	public void SetWeight(int index, float weight)
 	{
 		_sum -= _weightArray[index];
 		_weightArray[index] = Mathf.RoundToInt(weight * 1000.0f);

@@ -90,13 +90,13 @@ public class StreamingTests : Play
   public void PicksFollowTheFrequencies()
   {
     WeightedRandom weights = new WeightedRandom(3);
-    weights.SetIndex(0, 3 / 7f);
-    weights.SetIndex(1, 4 / 7f);
+    weights.SetWeight(0, 3 / 7f);
+    weights.SetWeight(1, 4 / 7f);
     int[] picks = new int[3];
     for (int i = 0; i < 7000; i++) picks[weights.GetIndex()]++;
     Assert.Equal(0, picks[2]);
     Assert.InRange(picks[0], 2700, 3300);
-    weights.SetIndex(0, 0);
+    weights.SetWeight(0, 0);
     for (int i = 0; i < 100; i++) Assert.Equal(1, weights.GetIndex());
 
     // With no weight at all, every index comes evenly.
