@@ -25,9 +25,8 @@ public class FadeIn : MonoBehaviour
     while (d.Active())
     {
       // Alpha rises from 0 towards 1 over the duration.
-      float l = d.Lerp();
       Color c = renderer.material.color;
-      c.a = l;
+      c.a = d.Lerp();
       renderer.material.color = c;
 
       yield return null;

@@ -25,9 +25,8 @@ public class FadeOut : MonoBehaviour
     while (d.Active())
     {
       // Alpha is 1 - lerp, so it drops from 1 towards 0.
-      float l = 1.0f - d.Lerp();
       Color c = renderer.material.color;
-      c.a = l;
+      c.a = 1.0f - d.Lerp();
       renderer.material.color = c;
 
       yield return null;

@@ -29,7 +29,7 @@ public class HudAngle : MonoBehaviour {
         }
 
         for (float i = -1; _done == false; i += Time.deltaTime * 2) {
-            float newAngle = 45 * (float)Mathf.Cos(i * Mathf.PI);
+            float newAngle = 45 * Mathf.Cos(i * Mathf.PI);
             _pivot.localRotation = Quaternion.Euler(newAngle, 0, 0);
             yield return 0;
         }

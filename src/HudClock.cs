@@ -73,7 +73,7 @@ public class HudClock : MonoBehaviour {
     public IEnumerator Fade(float time) {
         for (Duration duration = new Duration(time); duration.Active(); duration += Time.deltaTime) {
             this.gameObject.transform.localRotation = Quaternion.Euler(0, 0, duration);
-            float newLength = 1.15f - (0.65f * (float)Mathf.Sin(duration / time * Mathf.PI / 2));
+            float newLength = 1.15f - (0.65f * Mathf.Sin(duration / time * Mathf.PI / 2));
             this.gameObject.transform.localScale = new Vector3(newLength, 1, newLength);
             yield return 0;
         }

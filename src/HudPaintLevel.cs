@@ -48,7 +48,7 @@ public class HudPaintLevel : Singleton<HudPaintLevel> {
 
     public IEnumerator Animate() {
         for (Duration time = new Duration(0.7f); _done == false && time >= 0; time -= Time.deltaTime) {
-            float newLength = 1.5f * (float)Mathf.Sin(time * Mathf.PI / 3);
+            float newLength = 1.5f * Mathf.Sin(time * Mathf.PI / 3);
             
             _visual.localScale = new Vector3(newLength, 0.05f, 1);
             if (time <= 0.5f) {
@@ -58,7 +58,7 @@ public class HudPaintLevel : Singleton<HudPaintLevel> {
             yield return 0;
         }
         for (Duration time = new Duration(0.3f); _done == false && time >= 0; time -= Time.deltaTime) {
-            float newLength = 1.5f * (float)Mathf.Sin(time * Mathf.PI / 3);
+            float newLength = 1.5f * Mathf.Sin(time * Mathf.PI / 3);
             
             _visual.localScale = new Vector3(newLength, 0.05f, 1);
             

@@ -38,7 +38,7 @@ public class HudPower : MonoBehaviour {
         }
 
         for (float i = -1; _done == false; i += Time.deltaTime * 2) {
-            float newAngle = 45 * (float)Mathf.Cos(i * Mathf.PI);
+            float newAngle = 45 * Mathf.Cos(i * Mathf.PI);
             _pivot.localRotation = Quaternion.Euler(0, 0, newAngle);
             yield return 0;
         }

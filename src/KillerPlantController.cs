@@ -129,9 +129,7 @@ public class KillerPlantController : MonoBehaviour
 		// eaten.
 		_eatenVictim.CollidersEnabled = false;
 		bool show = !_animation["Plant_Bite_Half"].enabled;
-		float startX = _eatenVictim.transform.position.x;
-		float startY = _eatenVictim.transform.position.y;
-		float startZ = _eatenVictim.transform.position.z;
+		Vector3 startPosition = _eatenVictim.transform.position;
 		Transform[] parts = UnityExtended.GetComponentsInDescendants<Transform>(_eatenVictim.gameObject); 
 		for(int partIndex = 0; partIndex < parts.Length; ++partIndex)
 		{
@@ -159,7 +157,7 @@ public class KillerPlantController : MonoBehaviour
 			}
 		}
 		// Undoes any movement made while the victim was shaking.
-		_eatenVictim.transform.position = new Vector3(startX, startY, startZ);
+		_eatenVictim.transform.position = startPosition;
 		for(int partIndex = 0; partIndex < parts.Length; ++partIndex)
 		{
 			Transform part = parts[partIndex];
@@ -175,10 +173,9 @@ public class KillerPlantController : MonoBehaviour
 		// about 0.63 from zero.
 		while(show && fadeProgress < 1f)
 		{
-			Transform[] fadeParts = parts;
-			for(int partIndex = 0; partIndex < fadeParts.Length; ++partIndex)
+			for(int partIndex = 0; partIndex < parts.Length; ++partIndex)
 			{
-				Transform part = fadeParts[partIndex];
+				Transform part = parts[partIndex];
 				for(int materialIndex = 0; materialIndex < part.renderer.materials.Length; ++materialIndex)
 				{
 					Color color = part.renderer.materials[materialIndex].color;

@@ -69,7 +69,7 @@ public partial class RecyclableObjectManager : MonoBehaviour
     {
       // Frequencies are normalised so the weights add up to 1; for example frequencies 3 and 4
       // give 3/7 and 4/7.
-      float weight = 1.0f/(float)cnt;
+      float weight = 1.0f/cnt;
       _weightedRandomIndex.SetWeight(i, weight * _prefabs[i].GetComponent<RecyclableObjectController>().GetFrequency());
     }
 

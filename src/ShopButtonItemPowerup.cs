@@ -8,7 +8,7 @@ public class ShopButtonItemPowerup : ShopButtonItem
   public override void SyncState()
   {
     // A powerup shows its level number instead of a check or cross mark.
-    _level.Text = ((ShopItemPowerupSetting)_powerup.GetSetting()).GetLevel();
+    _level.Text = _powerup.GetSetting().GetLevel();
   }
 
   public override void OnClick()

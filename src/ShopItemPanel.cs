@@ -112,7 +112,7 @@ public class ShopItemPanel : Singleton<ShopItemPanel>
       _level.Hide(true);
       _coin.Hide(true);
 
-      _itemName.Text = ((ShopItemPowerupSetting)item).GetNativeName();
+      _itemName.Text = powerup.GetNativeName();
       _currentLevelDescription.Text = powerup.GetLevelInfo(" ");
       // At the maximum level "Max already!" is shown instead of the next level's info.
       _nextLevelDescription.Text = powerup.HasNextLevel() ? powerup.GetNextLevelInfo("            ") : "Max already!";

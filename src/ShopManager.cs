@@ -30,7 +30,7 @@ public class ShopManager : Singleton<ShopManager>
     if (money >= _currentItem.GetCost())
     {
       // Coins are taken off before unlocking, and both are persisted together by the Save below.
-      PersistenceManager.Instance.Money += -_currentItem.GetCost();
+      PersistenceManager.Instance.Money -= _currentItem.GetCost();
       _currentItem.Unlock();
       // Refreshes this button's mark now that the item is unlocked.
       _currentButton.SyncState();

@@ -412,7 +412,7 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
   {
     // Any earlier bubble effect is not destroyed here; Stop only destroys the most recent one.
     Transform spawn = GameObject.Instantiate(_bubbleEffectPrefab, t.position, _bubbleEffectPrefab.rotation) as Transform;
-    _bubbleEffect = spawn.gameObject.AddComponent<BubbleEffect>() as BubbleEffect;
+    _bubbleEffect = spawn.gameObject.AddComponent<BubbleEffect>();
     _bubbleEffect._creature = t.GetComponent<CreatureController>();
     GameSoundManager.Instance.PlayBubbleSound();
   }
@@ -429,7 +429,7 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
   public void StartMagnetEffect(Transform t)
   {
     Transform spawn = GameObject.Instantiate(_magnetEffectPrefab, t.position, _magnetEffectPrefab.rotation) as Transform;
-    _magnetEffect = spawn.gameObject.AddComponent<MagnetEffect>() as MagnetEffect;
+    _magnetEffect = spawn.gameObject.AddComponent<MagnetEffect>();
     _magnetEffect._creature = t.GetComponent<CreatureController>();
   }
 
@@ -445,7 +445,7 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
   public void StartButterEffect(Transform t)
   {
     Transform spawn = GameObject.Instantiate(_butterEffectPrefab, t.position, _butterEffectPrefab.rotation) as Transform;
-    _butterEffect = spawn.gameObject.AddComponent<ButterEffect>() as ButterEffect;
+    _butterEffect = spawn.gameObject.AddComponent<ButterEffect>();
     _butterEffect._creature = t.GetComponent<CreatureController>();
   }
 
@@ -461,7 +461,7 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
   public void StartEggEffect(Transform t)
   {
     Transform spawn = GameObject.Instantiate(_eggEffectPrefab, t.position, _eggEffectPrefab.rotation) as Transform;
-    _eggEffect = spawn.gameObject.AddComponent<EggEffect>() as EggEffect;
+    _eggEffect = spawn.gameObject.AddComponent<EggEffect>();
     _eggEffect._creature = t.GetComponent<CreatureController>();
     GameSoundManager.Instance.PlayPowerupEggSound();
   }
@@ -478,7 +478,7 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
   public void StartMushroomEffect(Transform t)
   {
     Transform spawn = GameObject.Instantiate(_mushroomEffectPrefab, t.position, _mushroomEffectPrefab.rotation) as Transform;
-    _mushroomEffect = spawn.gameObject.AddComponent<MushroomEffect>() as MushroomEffect;
+    _mushroomEffect = spawn.gameObject.AddComponent<MushroomEffect>();
     _mushroomEffect._creature = t.GetComponent<CreatureController>();
     GameSoundManager.Instance.PlayMushroomSound(t.position);
   }
@@ -495,7 +495,7 @@ public class SpecialFXManager : Singleton<SpecialFXManager>
   public void StartPepperEffect(Transform t)
   {
     Transform spawn = GameObject.Instantiate(_pepperEffectPrefab, t.position, _pepperEffectPrefab.rotation) as Transform;
-    _pepperEffect = spawn.gameObject.AddComponent<PepperEffect>() as PepperEffect;
+    _pepperEffect = spawn.gameObject.AddComponent<PepperEffect>();
     _pepperEffect._creature = t.GetComponent<CreatureController>();
   }
 

@@ -52,13 +52,11 @@ public class StatsEntry : Widget
     Duration d = new Duration(duration);
     // Adds about count/(duration*30) per frame, which at 30 fps reaches the target near the end.
     float offset = count / (duration * 30.0f);
-    float rotation = 0.0f;
 
     while (d.Active())
     {
       _counter.Text = "" + _counterValue;
       _counter.transform.Rotate(0.0f, 0.0f, 0.5f * angularSpeed);
-      rotation -= angularSpeed;
       // Rounding up makes each frame add at least 1 when offset is positive.
       _counterValue = Mathf.CeilToInt(offset + _counterValue);
       yield return null;
@@ -69,7 +67,6 @@ public class StatsEntry : Widget
     while (Mathf.RoundToInt(Mathf.Abs(_counter.transform.localRotation.z)) != 0.0f)
     {
       _counter.transform.Rotate(0.0f, 0.0f, 0.5f * angularSpeed);
-      rotation -= angularSpeed;
       yield return null;
     }
 
