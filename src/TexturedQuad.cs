@@ -5,7 +5,7 @@ public class TexturedQuad : MonoBehaviour {
 	protected MeshRenderer meshRenderer; 
 	
 	/// <summary>
-	/// Stays null until something assigns it; the Configure body shown is empty.
+	/// Stays null until something assigns it; the Configure body is empty.
 	/// </summary>
 	private Texture2D _texture = null;
 	

@@ -7,7 +7,7 @@ using UnityEngine;
 public class VictimStateBubble : VictimState
 {
 		/// <summary>
-		/// Starts at zero; no shown code advances it, so it is not a live bubble timer.
+		/// Starts at zero; no code advances it, so it is not a live bubble timer.
 		/// </summary>
 		private float _bubbleTime = 0;
 	

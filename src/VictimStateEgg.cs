@@ -4,7 +4,7 @@ using UnityEngine;
 public class VictimStateEgg : VictimState
 {
 		/// <summary>
-		/// Starts at zero and is not updated by any shown method.
+		/// Starts at zero and is not updated by any method.
 		/// </summary>
 		private float _eggTime = 0;
 	

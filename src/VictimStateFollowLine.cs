@@ -33,7 +33,7 @@ public class VictimStateFollowLine : VictimState
 	}
 	
 	/// <summary>
-	/// Private helpers; OnExecute shown does not call them.
+	/// Private helpers; OnExecute does not call them.
 	/// </summary>
 	private void AttachToCurve()
 	{

@@ -4,7 +4,7 @@ using UnityEngine;
 public class VictimStatePepper : VictimState
 {
 		/// <summary>
-		/// Starts at zero and is not updated by any shown method.
+		/// Starts at zero and is not updated by any method.
 		/// </summary>
 		private float _pepperTime = 0;
 	

@@ -9,7 +9,7 @@ public class VictimStateStand : VictimState
 	private bool _eyesBlinked = false;
 	private float _timeBlink = 0;
 	/// <summary>
-	/// Not called by any shown method.
+	/// Not called by any method.
 	/// </summary>
 	private void HandleBlink()
 	{

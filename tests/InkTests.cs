@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Ink lines (job 1) and power-up pickup (job 3), driven like the player.</summary>
+/// <summary>Ink lines and power-up pickup, driven like the player.</summary>
 public class InkTests : Play
 {
   static float Gauge() { return Get<Renderer>("InkGauge").sharedMaterial.GetFloat("_Paint"); }
