@@ -14,7 +14,7 @@ public abstract class Play : IDisposable
   protected Play()
   {
     Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", PrefsFile);
-    Start();
+    Quit();
     PlayerPrefs.DeleteAll();
     Restart();
   }
@@ -22,12 +22,12 @@ public abstract class Play : IDisposable
   /// <summary>Quits and loads the scene again; PlayerPrefs come back from their file.</summary>
   protected void Restart()
   {
-    Start();
+    Quit();
     Scene.Load();
     Engine.Step();
   }
 
-  private static void Start() { Engine.Reset(); }
+  private static void Quit() { Engine.Reset(); }
 
   protected static GameObject Find(string name) { return Program.Find(name); }
   protected static T Get<T>(string name) where T : Component { return Find(name).GetComponent<T>(); }

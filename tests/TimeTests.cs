@@ -8,7 +8,7 @@ public class TimeTests : Play
 {
   static float MenuZ() { return Find("PauseMenu").transform.localPosition.z; }
   static int Emitted(string name) { return Find("SpecialFXManager/" + name + "(Clone)/Particles").GetComponent<ParticleEmitter>().emitted; }
-  static IEnumerable<T> List<T>(string field) { return (IEnumerable<T>)typeof(ProjectileManager).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ProjectileManager.Instance); }
+  static IEnumerable<T> ManagerList<T>(string field) { return (IEnumerable<T>)typeof(ProjectileManager).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ProjectileManager.Instance); }
 
   static Line DrawLine(int points)
   {
@@ -162,8 +162,8 @@ public class TimeTests : Play
   {
     Projectile rock = Get<Projectile>("Projectile");
     CreatureController caveman = Get<CreatureController>("Caveman");
-    Assert.Contains(rock, List<Projectile>("_projectiles"));
-    Assert.Equal(new[] { caveman }, List<CreatureController>("_creatures"));
+    Assert.Contains(rock, ManagerList<Projectile>("_projectiles"));
+    Assert.Equal(new[] { caveman }, ManagerList<CreatureController>("_creatures"));
 
     Command("send Projectile OnPickedUp Caveman");
     Frames(1);
@@ -180,6 +180,6 @@ public class TimeTests : Play
 
     Command("send Projectile OnBreak Caveman");
     Frames(1);
-    Assert.DoesNotContain(rock, List<Projectile>("_projectiles"));
+    Assert.DoesNotContain(rock, ManagerList<Projectile>("_projectiles"));
   }
 }

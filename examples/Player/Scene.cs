@@ -180,7 +180,7 @@ public static class Scene
   static void Run(LevelManager level)
   {
     // The floor of the kick area; the level's ground pieces follow it.
-    GameObject floor = Obj("Floor", null, 0, 0, 0);
+    GameObject floor = Obj("Floor");
     floor.layer = LayerMask.NameToLayer("Terrain");
     Look(floor);
     Box(floor, 100, 10, 10).center = new Vector3(0, -5, 0);
@@ -339,7 +339,7 @@ public static class Scene
     WidgetPebbles pebbles = Add<WidgetPebbles>("WidgetPebbles", widgets);
     Label("pebbles", pebbles.transform, "0");
     pebbles._pebbles = new Transform[3];
-    for (int i = 0; i < 3; i++)
+    for (int i = 0; i < pebbles._pebbles.Length; i++)
     {
       GameObject pebble = Obj("pebble" + i, pebbles.transform);
       Look(pebble);

@@ -220,10 +220,10 @@ namespace UnityEngine
       }
       Input.SendMouseMessages();
       Broadcast("Update");
-      Resume(null);
+      Resume(false);
       foreach (Animation a in _animations.ToArray()) a.Tick(Time.deltaTime);
       Broadcast("LateUpdate");
-      Resume(typeof(WaitForEndOfFrame));
+      Resume(true);
       DestroyPending();
     }
 
@@ -318,14 +318,14 @@ namespace UnityEngine
       }
     }
 
-    private static void Resume(Type kind)
+    private static void Resume(bool endOfFrame)
     {
       foreach (Coroutine co in _coroutines.ToArray())
       {
         if (co._done || !co._owner) continue;
         object w = co._wait;
         bool ready;
-        if (kind != null) ready = w is WaitForEndOfFrame;
+        if (endOfFrame) ready = w is WaitForEndOfFrame;
         else if (w is WaitForEndOfFrame) ready = false;
         else if (w is WaitForSeconds) ready = Time._time >= co._until - 1e-6 && co._frame < _frame;
         else if (w is Coroutine) ready = ((Coroutine)w)._done;

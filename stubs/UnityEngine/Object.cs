@@ -40,8 +40,7 @@ namespace UnityEngine
 
     public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
     {
-      Object clone = Engine.Clone(original, position, rotation);
-      return clone;
+      return Engine.Clone(original, position, rotation);
     }
 
   }
